@@ -1,0 +1,9 @@
+using System;
+namespace Ping.EntityFramework.BaseHost
+{
+    public static class Program
+    {
+        [STAThread]
+        public static void Main() { }
+    }
+}
