@@ -42,6 +42,7 @@ namespace Ping.EntityFramework.Winform.Pager
                     e.FormattingApplied = true;
                 }
             };
+            _gridControl.DataBindingComplete += (s, e) => SyncCheckCells();
             _gridControl.CellMouseClick += (s, e) =>
             {
                 if (e.ColumnIndex == _checkColumn.Index && e.RowIndex >= 0 && e.Button == MouseButtons.Left)
@@ -75,6 +76,7 @@ namespace Ping.EntityFramework.Winform.Pager
                 }
                 if (BestFitColumnWidth) GridView.OptionsView.ColumnAutoWidth = false;
                 _gridControl.DataSource = value;
+                SyncCheckCells();
                 _checkColumn.DisplayIndex = 0;
                 if (BestFitColumnWidth) GridView.BestFitColumns();
                 _gridControl.Invalidate();
@@ -172,8 +174,15 @@ namespace Ping.EntityFramework.Winform.Pager
             var row = GridView.GetRow(rowHandle);
             if (row == null) return;
             if (isChecked) _checkedRows.Add(row); else _checkedRows.Remove(row);
-            _gridControl.InvalidateCell(_checkColumn.Index, rowHandle);
+            _gridControl.Rows[rowHandle].Cells[_checkColumn.Index].Value = isChecked;
             OnCheckBoxSelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Shows the kept ticks in the check cells (after binding or sorting).</summary>
+        private void SyncCheckCells()
+        {
+            foreach (DataGridViewRow row in _gridControl.Rows)
+                row.Cells[_checkColumn.Index].Value = _checkedRows.Contains(row.DataBoundItem);
         }
         #endregion
     }

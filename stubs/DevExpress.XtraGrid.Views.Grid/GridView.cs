@@ -186,6 +186,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     var cell = e.RepositoryItem.CreateCell();
                     if (row.Cells[col.Index].GetType() == cell.GetType() && !(cell is DataGridViewComboBoxCell)) continue;
                     row.Cells[col.Index] = cell;
+                    // Mono inserts instead of replacing: drop the old cell pushed to the right.
+                    if (row.Cells.Count > _grid.Columns.Count) row.Cells.RemoveAt(col.Index + 1);
                     if (e.RepositoryItem.ReadOnly) cell.ReadOnly = true;
                 }
             }
