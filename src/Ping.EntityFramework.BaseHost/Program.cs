@@ -24,7 +24,7 @@ namespace Ping.EntityFramework.BaseHost
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             LocalConfigHelper.LoadConfig();
-            DbContext.OpenDatabase();
+            DbHelper.OpenOrCreateDatabase();
             string message;
             if (!Logon(SystemInfo.UserName, SystemInfo.Password, out message))
             {

@@ -199,6 +199,7 @@ namespace Strings
         public static string GetString349() { return "GetString349"; }
         public static string GetString350() { return "GetString350"; }
         public static string GetString351() { return "GetString351"; }
+        public static string GetString367() { return "GetString367"; }
         public static string GetString382() { return "GetString382"; }
         public static string GetString383() { return "GetString383"; }
         public static string GetString384() { return "GetString384"; }
