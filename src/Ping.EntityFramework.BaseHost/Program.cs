@@ -57,7 +57,6 @@ namespace Ping.EntityFramework.BaseHost
             }
             ServiceFactoty<ISys_LoginLogService>.Instance.AddEntity(new Sys_LoginLog
             {
-                Id = Guid.NewGuid(),
                 UserName = userCode,
                 NickName = user == null ? string.Empty : user.UserName,
                 Status = (success ? LoginStatus.Success : LoginStatus.Fail).ToInt(),
