@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>A numeric box with a decimal Value, unbounded unless Properties.MinValue/MaxValue say otherwise.</summary>
+    /// <summary>A numeric box with a decimal Value, unbounded unless Properties.MinValue/MaxValue say otherwise; values outside the bounds are clamped.</summary>
     public class SpinEdit : NumericUpDown
     {
         public SpinEdit()
@@ -19,6 +19,12 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
 
         public event EventHandler EditValueChanged;
+
+        public new decimal Value
+        {
+            get { return base.Value; }
+            set { base.Value = Math.Min(Maximum, Math.Max(Minimum, value)); }
+        }
 
         public object EditValue
         {
