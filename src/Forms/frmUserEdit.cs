@@ -221,6 +221,9 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             _entity.UserName = txtUserName.Text.Trim();
             _entity.QuickCode = txtQuickCode.Text.Trim();
             _entity.Sex = radioGroup_Sex.EditValue.ToInt();
+            _entity.Email = txtEmail.Text.Trim();
+            _entity.Mobile = txtMobile.Text.Trim();
+            _entity.Telephone = txtTelephone.Text.Trim();
             _entity.AuditStatus = Ping.EntityFramework.Common.AuditStatus.Passed.ToInt();
             _entity.EnableMark = Ping.EntityFramework.Common.EnableMark.Enable.ToInt();
             _entity.DeleteMark = Ping.EntityFramework.Common.DeleteMark.NotDeleted.ToInt();
