@@ -125,6 +125,8 @@ CREATE TABLE Sys_DicItem (
     ItemName TEXT,
     QuickCode TEXT,
     SortCode INTEGER,
+    IsAllowEdit INTEGER,
+    IsAllowDelete INTEGER,
     EnableMark INTEGER,
     DeleteMark INTEGER,
     Memo TEXT,
@@ -242,8 +244,8 @@ INSERT INTO Sys_User (UserId, UserCode, UserName, Password, OrgId, OrgName, Sex,
 VALUES ('20000000-0000-0000-0000-000000000001', 'admin', '超级管理员', '', '10000000-0000-0000-0000-000000000001', '总公司', 1, 'CJGLY', 1, 1, 0, '2024-01-01 00:00:00.000', '20000000-0000-0000-0000-000000000001', '超级管理员');
 
 -- 数据字典：角色分类（DicCategoryCode.AuthorityType）
-INSERT INTO Sys_DicItem (DataItemId, ParentId, ItemCode, ItemName, QuickCode, SortCode, EnableMark, DeleteMark, CreateTime, CreateUserId, CreateUserName)
-VALUES ('30000000-0000-0000-0000-000000000001', '00000000-0000-0000-0000-000000000000', 'AuthorityType', '角色分类', 'JSFL', 1, 1, 0, '2024-01-01 00:00:00.000', '20000000-0000-0000-0000-000000000001', '超级管理员');
+INSERT INTO Sys_DicItem (DataItemId, ParentId, ItemCode, ItemName, QuickCode, SortCode, IsAllowEdit, IsAllowDelete, EnableMark, DeleteMark, CreateTime, CreateUserId, CreateUserName)
+VALUES ('30000000-0000-0000-0000-000000000001', '00000000-0000-0000-0000-000000000000', 'AuthorityType', '角色分类', 'JSFL', 1, 1, 0, 1, 0, '2024-01-01 00:00:00.000', '20000000-0000-0000-0000-000000000001', '超级管理员');
 INSERT INTO Sys_DicItemDetail (ItemDetailId, DataItemId, ParentItemDetailId, ItemCode, ItemName, ItemValue, ValueType, QuickCode, SortCode, IsDefault, IsAllowEdit, IsAllowDelete, EnableMark, DeleteMark, CreateTime, CreateUserId, CreateUserName)
 VALUES ('30000000-0000-0000-0000-000000000011', '30000000-0000-0000-0000-000000000001', '30000000-0000-0000-0000-000000000001', 'System', '系统角色', '1', 0, 'XTJS', 1, 1, 1, 0, 1, 0, '2024-01-01 00:00:00.000', '20000000-0000-0000-0000-000000000001', '超级管理员');
 INSERT INTO Sys_DicItemDetail (ItemDetailId, DataItemId, ParentItemDetailId, ItemCode, ItemName, ItemValue, ValueType, QuickCode, SortCode, IsDefault, IsAllowEdit, IsAllowDelete, EnableMark, DeleteMark, CreateTime, CreateUserId, CreateUserName)

@@ -28,6 +28,12 @@ namespace Ping.EntityFramework.BaseSystem.Entity
         [DisplayName("排序码")]
         public int SortCode { get; set; }
 
+        [DisplayName("允许编辑")]
+        public int IsAllowEdit { get; set; }
+
+        [DisplayName("允许删除")]
+        public int IsAllowDelete { get; set; }
+
         [DisplayName("有效")]
         public int EnableMark { get; set; }
 
