@@ -200,11 +200,12 @@ namespace Tests
 
             Assert.Equal(Enumerable.Range(1, 20).Select(i => "R" + i.ToString("00")), Rows(list).Select(r => r.RoleCode));
             Assert.Equal(25, Pager(list).PagerInfo.RecordCount);
-            Pager(list).GoToPage(2);
-            Assert.Equal(Enumerable.Range(21, 5).Select(i => "R" + i.ToString("00")), Rows(list).Select(r => r.RoleCode));
-
             PickOrg(list, branch.OrgId);
             Assert.Equal(new[] { "BR" }, Rows(list).Select(r => r.RoleCode));
+
+            PickOrg(list, RootOrgId);
+            Pager(list).GoToPage(2);
+            Assert.Equal(Enumerable.Range(21, 5).Select(i => "R" + i.ToString("00")), Rows(list).Select(r => r.RoleCode));
         }
 
         [Fact]
@@ -252,10 +253,12 @@ namespace Tests
             Assert.Equal(new[] { "NEW" }, Rows(list).Select(r => r.RoleCode));
 
             var texts = new List<string>();
-            Modal.Handle(() => Click(list, "btnAdd"),
-                FillRole("NEW", "Another name"), Modal.Answer(texts),
-                f => { F<TextEdit>(f, "txtRoleCode").Text = "NEW2"; F<TextEdit>(f, "txtName").Text = "New role"; Click(f, "btnSave"); }, Modal.Answer(texts),
-                f => f.DialogResult = DialogResult.Cancel);
+            Modal.Handle(() => Click(list, "btnAdd"), f =>
+            {
+                Modal.Handle(() => FillRole("NEW", "Another name")(f), Modal.Answer(texts));
+                Modal.Handle(() => FillRole("NEW2", "New role")(f), Modal.Answer(texts));
+                f.DialogResult = DialogResult.Cancel;
+            });
             Assert.Equal(new[] { SysConstKey.RoleCodePromptExist, SysConstKey.RoleNamePromptExist }, texts);
             Assert.Single(ServiceFactoty<ISys_RoleService>.Instance.QueryList(r => r.DeleteMark == 0));
         }
@@ -351,6 +354,46 @@ namespace Tests
                 form.DialogResult = DialogResult.Cancel;
             });
             Assert.Equal(new[] { ModuleType.Button.ToInt() }, Permissions(role.RoleId).Select(p => p.ItemType));
+        }
+
+        [Fact]
+        public void RoleGrant_AMemberSeesOnlyTheGrantedModulesAndButtons()
+        {
+            AddRoleButtons();
+            var role = AddRole("CLERKS", "Clerks");
+            PutInRole(AddUser("clerk"), role);
+            var list = OpenModule<frmRole>(Start());
+            Focus(list, "CLERKS");
+            Modal.Handle(() => Click(list, "btnModule"), Grant(new[] { RoleModuleId }, new[] { "btnAdd", "btnModule" }));
+
+            var main = Start("clerk", "pw");
+            Assert.Equal(new[] { "系统管理", "角色管理" }, ModuleNames(main));
+            Assert.Equal(new[] { "btnAdd", "btnModule" }, VisibleButtons(OpenModule<frmRole>(main)));
+        }
+
+        [Fact]
+        public void UserGrant_TheUserSeesOnlyTheGrantedModulesAndButtons()
+        {
+            AddRoleButtons();
+            var clerk = AddUser("clerk");
+            Start();
+            Modal.Handle(() => new frmSetPermission(PermissionCatagory.User, clerk.UserId, "clerk").ShowDialog(),
+                Grant(new[] { RoleModuleId, OrgModuleId }, new[] { "btnEdit" }));
+            Assert.All(Permissions(clerk.UserId), p => Assert.Equal(PermissionCatagory.User.ToInt(), p.Category));
+
+            var main = Start("clerk", "pw");
+            Assert.Equal(new[] { "系统管理", "角色管理", "组织机构" }, ModuleNames(main));
+            Assert.Equal(new[] { "btnEdit" }, VisibleButtons(OpenModule<frmRole>(main)));
+        }
+
+        [Fact]
+        public void SuperAdministrator_SeesEveryModuleAndButton()
+        {
+            AddRoleButtons();
+            var main = Start();
+            var modules = ServiceFactoty<ISys_ModuleService>.Instance.QueryList(m => m.EnableMark == 1 && m.DeleteMark == 0);
+            Assert.Equal(modules.Select(m => m.ModuleName).OrderBy(n => n), ModuleNames(main).OrderBy(n => n));
+            Assert.Equal(new[] { "btnAdd", "btnEdit", "btnDelete", "btnTurnOut", "btnModule" }, VisibleButtons(OpenModule<frmRole>(main)));
         }
 
         #endregion
