@@ -322,6 +322,59 @@ namespace Tests
 
         #region 组织机构
 
+        private static TreeList OrgTree(frmOrganization list) => F<DevTreeListPager>(list, "DevTreeListPager").TreeList;
+
+        private static List<string> OrgCodes(frmOrganization list) =>
+            All(OrgTree(list)).Select(n => ((Sys_Organization)OrgTree(list).GetDataRecordByNode(n)).OrgCode).ToList();
+
+        private static Action<Form> FillOrg(string code, string name, int parentIndex)
+        {
+            return form =>
+            {
+                F<OrganizationSelector>(form, "ocOrgSelector").Controls.OfType<ComboBox>().Single().SelectedIndex = parentIndex;
+                if (!F<TextEdit>(form, "txtOrgCode").ReadOnly) F<TextEdit>(form, "txtOrgCode").Text = code;
+                F<TextEdit>(form, "txtOrgName").Text = name;
+                Click(form, "btnOk");
+            };
+        }
+
+        /// <summary>KeyFieldName/ParentFieldName are hidden strings, so the list shows the organizations without nesting.</summary>
+        [Fact]
+        public void OrgList_ShowsTheOrganizationsNotDeleted()
+        {
+            AddOrg("B1", "Branch", RootOrgId);
+            var gone = AddOrg("B2", "Closed", RootOrgId);
+            ServiceFactoty<ISys_OrganizationService>.Instance.DeleteOrgByKey(new List<Guid> { gone.OrgId });
+            var list = OpenModule<frmOrganization>(Start());
+            Assert.Equal(new[] { "ROOT", "B1" }, OrgCodes(list));
+        }
+
+        [Fact]
+        public void OrgAddAndEdit_SaveTheOrganizationUnderItsParent()
+        {
+            var list = OpenModule<frmOrganization>(Start());
+            Modal.Handle(() => Click(list, "AddButton"), FillOrg("NEWORG", "New org", 1));
+            var org = ServiceFactoty<ISys_OrganizationService>.Instance.First(o => o.OrgCode == "NEWORG");
+            Assert.Equal(RootOrgId, org.ParentOrgId);
+            Assert.Contains("NEWORG", OrgCodes(list));
+
+            OrgTree(list).FocusedNode = All(OrgTree(list)).Single(n => (string)n.GetValue("OrgCode") == "NEWORG");
+            Modal.Handle(() => Click(list, "EditButton"), FillOrg("ignored", "Renamed org", 1));
+            Assert.Equal("Renamed org", ServiceFactoty<ISys_OrganizationService>.Instance.First(o => o.OrgCode == "NEWORG").OrgName);
+        }
+
+        [Fact]
+        public void OrgExport_WritesEveryOrganization()
+        {
+            AddOrg("B1", "Branch", RootOrgId);
+            var list = OpenModule<frmOrganization>(Start());
+            var file = Path.Combine(Folder, "orgs.csv");
+            F<DevTreeListPager>(list, "DevTreeListPager").Export(file);
+            var text = File.ReadAllText(file);
+            Assert.Contains("ROOT", text);
+            Assert.Contains("B1", text);
+        }
+
         #endregion
 
         #region 权限
