@@ -300,7 +300,6 @@ namespace Tests
             Modal.Handle(() => Click(list, "btnDelete"), Modal.Answer(texts, DialogResult.OK));
 
             Assert.Equal(1, Role("GONE").DeleteMark);
-            Click(list, "btnQuery");
             Assert.Equal(new[] { "KEEP" }, Rows(list).Select(r => r.RoleCode));
         }
 
