@@ -289,9 +289,9 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 return;
             }
             // Confirmation is asked before the ownership check, so a user without rights only
-            // learns they cannot delete after answering Yes.
+            // learns they cannot delete after answering OK.
             DialogResult ret = MessageBoxUtil.Question(this.language["fmo_delete_confirm"]);
-            if (ret == DialogResult.Yes)
+            if (ret == DialogResult.OK)
             {
                 var moduleCode = treeListNode.GetValue(Sys_ModuleTable.ModuleId).ToString().ToLower();
                 int status = treeListNode.GetValue(Sys_ModuleTable.AllowDelete).ToInt();
