@@ -15,7 +15,7 @@ namespace Ping.EntityFramework.Utils
         {
             using (var dialog = new OpenFileDialog())
             {
-                dialog.InitialDirectory = folder;
+                dialog.InitialDirectory = folder.Replace('\\', Path.DirectorySeparatorChar);
                 dialog.Filter = "图标|*.png;*.ico;*.bmp;*.jpg;*.gif";
                 return dialog.ShowDialog() == DialogResult.OK ? Path.GetFileName(dialog.FileName) : string.Empty;
             }
