@@ -26,7 +26,7 @@ namespace DevExpress.XtraTreeList
         {
             OptionsView = new TreeListOptionsView(this);
             Nodes = new TreeListNodes(this, null);
-            _grid = new DataGridView
+            _grid = new NodeGrid
             {
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
@@ -326,6 +326,12 @@ namespace DevExpress.XtraTreeList
 
         public void BeginInit() { }
         public void EndInit() { OptionsView.Apply(); }
+
+        /// <summary>The rows are filled by hand; Mono's grid would drop its current row (the focus) when the form's binding context arrives.</summary>
+        private class NodeGrid : DataGridView
+        {
+            protected override void OnBindingContextChanged(EventArgs e) { }
+        }
     }
 
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
