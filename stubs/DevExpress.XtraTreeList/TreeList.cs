@@ -324,16 +324,6 @@ namespace DevExpress.XtraTreeList
             AfterCheckNode?.Invoke(this, new NodeEventArgs(node));
         }
 
-        /// <summary>The grid rebinds on a binding-context change (e.g. when the form is re-parented) and moves its current cell away and back: no focus change.</summary>
-        protected override void OnBindingContextChanged(EventArgs e)
-        {
-            var suppress = _suppress;
-            _suppress = true;
-            try { base.OnBindingContextChanged(e); }
-            finally { _suppress = suppress; }
-            SetFocused(_focused);
-        }
-
         public void BeginInit() { }
         public void EndInit() { OptionsView.Apply(); }
 
