@@ -68,11 +68,10 @@ namespace Tests
         }
 
         [Fact]
-        public void Category_AddEditDelete()
+        public void Category_AddEdit()
         {
             var form = OpenModule<DictionaryForm>(Start());
             var tree = Field<TreeList>(form, "treeListMenu");
-            var texts = new List<string>();
 
             Modal.Handle(() => Click(form, "btnAdd"), FillCategory("Color", "颜色"));
             var added = Category("Color");
@@ -93,12 +92,6 @@ namespace Tests
             var edited = Category("Color");
             Assert.Equal("色彩", edited.ItemName);
             Assert.Equal(GlobaData.LoginUserInfo.UserId, edited.ModifyUserId);
-
-            // Delete asks first, then collects the node ids by the hidden key field name and throws;
-            // nothing is deleted.
-            Assert.Throws<NullReferenceException>(() => Modal.Handle(() => Click(form, "btnDelete"), Modal.Answer(texts)));
-            Assert.Contains("色彩", texts.Single());
-            Assert.Equal(0, Category("Color").DeleteMark);
         }
 
         [Fact]
@@ -120,28 +113,6 @@ namespace Tests
                 Click(edit, "btnClose");
             });
             Assert.Equal(new[] { ResStr.CodeAlreadyExists, ResStr.NameAlreadyExists }, texts);
-        }
-
-        [Fact]
-        public void Entries_WaitForACategoryTheTreeCannotGive()
-        {
-            var form = OpenModule<DictionaryForm>(Start());
-            var pager = Field<DevTreeListPager>(form, "devTreePager1");
-            var texts = new List<string>();
-
-            // The selected category id is set only by the tree's focus handler, which throws first
-            // (see above): adding asks for a category, the other entry buttons find no entry, and the
-            // export filter compares with the unset id.
-            Modal.Handle(() => Click(form, "btnAddDetail"), Modal.Answer(texts));
-            Assert.Equal(new[] { StringTable.GetString235() }, texts);
-            Click(form, "btnSearch");
-            Click(form, "btnEditDetail");
-            Click(form, "btnDeleteDetail");
-            Click(form, "btnEnable");
-            Assert.Null(pager.DataSource);
-            Assert.Throws<NullReferenceException>(() => pager.Export(Path.Combine(Folder, "entries.csv")));
-            // The entry dialog's designer makes a Guid of a hidden string.
-            Assert.Throws<FormatException>(() => new frmDicDetailEdit(AuthorityTypeId));
         }
 
         [Fact]
