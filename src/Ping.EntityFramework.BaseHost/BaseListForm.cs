@@ -66,17 +66,26 @@ namespace Ping.EntityFramework.BaseHost
         /// </summary>
         public void LoadControlPermission()
         {
-            var userId = GlobaData.LoginUserInfo.UserId;
-            var objectIds = ServiceFactoty<ISys_UserRelationService>.Instance
-                .QueryList(r => r.UserId == userId && r.Category == PermissionCatagory.Role.ToInt())
-                .Select(r => r.ObjectId).ToList();
-            objectIds.Add(userId);
+            var objectIds = GetPermissionObjectIds();
             var buttonIds = ServiceFactoty<ISys_PermissionService>.Instance
                 .QueryList(p => objectIds.Contains(p.ObjectId) && p.ItemType == ModuleType.Button.ToInt() && p.ModuleId == _moduleId)
                 .Select(p => p.ItemId).ToList();
             _buttonCodes = ServiceFactoty<ISys_ButtonService>.Instance
                 .QueryList(b => buttonIds.Contains(b.ButtonId) && b.DeleteMark == DeleteMark.Normal.ToInt())
                 .Select(b => b.ButtonCode).ToList();
+        }
+
+        /// <summary>
+        /// 权限的授予对象：当前用户及其所属角色
+        /// </summary>
+        internal static List<Guid> GetPermissionObjectIds()
+        {
+            var userId = GlobaData.LoginUserInfo.UserId;
+            var objectIds = ServiceFactoty<ISys_UserRelationService>.Instance
+                .QueryList(r => r.UserId == userId && r.Category == PermissionCatagory.Role.ToInt())
+                .Select(r => r.ObjectId).ToList();
+            objectIds.Add(userId);
+            return objectIds;
         }
 
         /// <summary>

@@ -39,11 +39,7 @@ namespace Ping.EntityFramework.BaseHost
                 m => m.EnableMark == EnableMark.Enable.ToInt() && m.DeleteMark == DeleteMark.Normal.ToInt(), "SortCode");
             if (!GlobaData.IsSuperAdmin)
             {
-                var userId = GlobaData.LoginUserInfo.UserId;
-                var objectIds = ServiceFactoty<ISys_UserRelationService>.Instance
-                    .QueryList(r => r.UserId == userId && r.Category == PermissionCatagory.Role.ToInt())
-                    .Select(r => r.ObjectId).ToList();
-                objectIds.Add(userId);
+                var objectIds = BaseListForm.GetPermissionObjectIds();
                 var granted = ServiceFactoty<ISys_PermissionService>.Instance
                     .QueryList(p => objectIds.Contains(p.ObjectId) && p.ItemType == ModuleType.Module.ToInt())
                     .Select(p => p.ItemId).ToList();
