@@ -95,14 +95,12 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         public override void UcOnLoad()
         {
             var nodes = LoadNodes();
-            var value = _value;
             cboTree.Items.Clear();
             cboTree.Items.Add(new SelectorNode { Id = Guid.Empty, Text = NullValuePrompt });
             foreach (var root in nodes.Where(n => !nodes.Any(p => p.Id == n.ParentId)))
             {
                 AddNode(nodes, root, 0);
             }
-            _value = value;
             SelectCurrent();
         }
 
