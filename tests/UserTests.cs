@@ -103,6 +103,12 @@ namespace Tests
             pager.GoToPage(3);
             Assert.Equal(new[] { "u09", "u10" }, Rows(pager).Select(u => u.UserCode).OrderBy(c => c));
             Assert.DoesNotContain(Rows(pager), u => u.UserCode == "u11");
+
+            // a search from the last page with fewer matches: the pager moves back and shows them
+            F<TextEdit>(list, "txtKeywords").Text = "u05";
+            Click(list, "btnSearch");
+            Assert.Equal(1, pager.PagerInfo.CurrenetPageIndex);
+            Assert.Equal(new[] { "u05" }, Rows(pager).Select(u => u.UserCode));
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace Ping.EntityFramework.Winform.Pager
         public new object DataSource
         {
             get { return base.DataSource; }
-            set { base.DataSource = value; _bar.UpdateInfo(); }
+            set { base.DataSource = value; _bar.DataBound(); }
         }
 
         /// <summary>转到某页（限定在 1..页数），页码改变时触发 OnPageChanged</summary>

@@ -67,7 +67,7 @@ namespace Ping.EntityFramework.Winform.Pager
                 TreeList.ParentFieldName = ParentFieldName;
                 TreeList.DataSource = value;
                 if (ExpandAll) TreeList.ExpandAll();
-                _bar.UpdateInfo();
+                _bar.DataBound();
             }
         }
 

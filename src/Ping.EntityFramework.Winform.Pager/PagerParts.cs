@@ -54,6 +54,16 @@ namespace Ping.EntityFramework.Winform.Pager
             PageChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Shows the page info for newly bound rows; when they leave the current page past the page
+        /// count, moves to the last page (raising PageChanged so the form loads it).
+        /// </summary>
+        public void DataBound()
+        {
+            if (PagerInfo.CurrenetPageIndex > PagerInfo.PageCount) GoToPage(PagerInfo.PageCount);
+            else UpdateInfo();
+        }
+
         public void UpdateInfo()
         {
             _info.Text = string.Format("第 {0} / {1} 页，共 {2} 条", PagerInfo.CurrenetPageIndex, PagerInfo.PageCount, PagerInfo.RecordCount);
