@@ -410,6 +410,40 @@ namespace Tests
         }
 
         [Fact]
+        public void RolePermission_ButtonTabReloadAndClearShowTheSavedButtons()
+        {
+            AddRoleButtons();
+            var role = AddRole("CLERKS", "Clerks");
+            var list = OpenModule<frmRole>(Start());
+            Focus(list, "CLERKS");
+            Modal.Handle(() => Click(list, "btnModule"), Grant(new[] { RoleModuleId }, new[] { "btnAdd", "btnModule" }));
+
+            var texts = new List<string>();
+            Modal.Handle(() => Click(list, "btnModule"), form =>
+            {
+                var uc = form.Controls.OfType<UcPermission>().Single();
+                F<XtraTabControl>(uc, "tabControl").SelectedTabPage = F<XtraTabPage>(uc, "tab_ModulePermission");
+                var moduleTree = F<TreeList>(uc, "treeList_modulegrid");
+                moduleTree.FocusedNode = All(moduleTree).Single(n => (Guid)n.GetValue("ModuleId") == RoleModuleId);
+                var grid = F<DevGridView>(uc, "DevGridView");
+                Func<string, int> row = code => Enumerable.Range(0, grid.GridView.RowCount).Single(i => ((Sys_Button)grid.GridView.GetRow(i)).ButtonCode == code);
+                Func<string[]> ticked = () => Enumerable.Range(0, grid.GridView.RowCount).Where(grid.GetRowCheckState).Select(i => ((Sys_Button)grid.GridView.GetRow(i)).ButtonCode).ToArray();
+
+                // unsaved changes (btnModule unticked, btnDelete ticked) are dropped by the reload
+                grid.SetRowCheckState(row("btnModule"), false);
+                grid.SetRowCheckState(row("btnDelete"), true);
+                Click(uc, "btn_Button_Refresh");
+                Assert.Equal(new[] { "btnAdd", "btnModule" }, ticked());
+
+                // the clear, after OK, leaves nothing ticked
+                Modal.Handle(() => Click(uc, "btn_Button_Save"), Modal.Answer(texts), Modal.Answer(texts));
+                Assert.Empty(ticked());
+                form.DialogResult = DialogResult.Cancel;
+            });
+            Assert.DoesNotContain(Permissions(role.RoleId), p => p.ItemType == ModuleType.Button.ToInt());
+        }
+
+        [Fact]
         public void RoleGrant_AMemberSeesOnlyTheGrantedModulesAndButtons()
         {
             AddRoleButtons();
@@ -422,6 +456,12 @@ namespace Tests
             var main = Start("clerk", "pw");
             Assert.Equal(new[] { "系统管理", "角色管理" }, ModuleNames(main));
             Assert.Equal(new[] { "btnAdd", "btnModule" }, VisibleButtons(OpenModule<frmRole>(main)));
+
+            // the role disabled, it grants nothing at the next logon
+            ServiceFactoty<ISys_RoleService>.Instance.Update(r => new Sys_Role { EnableMark = 0 }, r => r.RoleId == role.RoleId);
+            main = Start("clerk", "pw");
+            Assert.Empty(ModuleNames(main));
+            Assert.Empty(VisibleButtons(OpenModule<frmRole>(main)));
         }
 
         [Fact]

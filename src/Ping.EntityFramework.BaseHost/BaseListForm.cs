@@ -76,14 +76,17 @@ namespace Ping.EntityFramework.BaseHost
         }
 
         /// <summary>
-        /// 权限的授予对象：当前用户及其所属角色
+        /// 权限的授予对象：当前用户及其所属的启用、未删除的角色
         /// </summary>
         internal static List<Guid> GetPermissionObjectIds()
         {
             var userId = GlobaData.LoginUserInfo.UserId;
-            var objectIds = ServiceFactoty<ISys_UserRelationService>.Instance
+            var roleIds = ServiceFactoty<ISys_UserRelationService>.Instance
                 .QueryList(r => r.UserId == userId && r.Category == PermissionCatagory.Role.ToInt())
                 .Select(r => r.ObjectId).ToList();
+            var objectIds = ServiceFactoty<ISys_RoleService>.Instance
+                .QueryList(r => roleIds.Contains(r.RoleId) && r.EnableMark == EnableMark.Enable.ToInt() && r.DeleteMark == DeleteMark.Normal.ToInt())
+                .Select(r => r.RoleId).ToList();
             objectIds.Add(userId);
             return objectIds;
         }

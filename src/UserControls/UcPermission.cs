@@ -557,11 +557,14 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         /// <param name="e"></param>
         private void btn_Button_Refresh_Click(object sender, EventArgs e)
         {
-            // Discards unsaved button ticks by reseeding from the saved baseline, then re-ticks
-            // the visible rows.
+            // Discards unsaved button ticks by reseeding from the saved baseline, then rebinds the
+            // grid with the selection handler detached, so exactly the saved rows are ticked.
             NewUnsavedGridPermission.Clear();
             NewUnsavedGridPermission.AddRange(SavedModulePermission);
+            DevGridView.OnCheckBoxSelectionChanged -= new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
+            BindButton(CurrentModuleId);
             LoadCurrentModulePermission();
+            DevGridView.OnCheckBoxSelectionChanged += new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
         }
 
         /// <summary>
@@ -581,7 +584,10 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
                 MessageBoxUtil.Info(StringTable.GetString97());
                 SavedModulePermission.Clear();
                 NewUnsavedGridPermission.Clear();
+                DevGridView.OnCheckBoxSelectionChanged -= new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
+                BindButton(CurrentModuleId);
                 LoadCurrentModulePermission();
+                DevGridView.OnCheckBoxSelectionChanged += new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
             }
         }
 
