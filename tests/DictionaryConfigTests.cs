@@ -118,30 +118,38 @@ namespace Tests
         [Fact]
         public void ConfigItem_AddsEachValueType_ReadByConfigTool()
         {
-            var form = OpenModule<frmConfigEdit>(Start());
+            var main = Start();
             var texts = new List<string>();
-            Action<string, string, ConfigValueType, string, string> save = (code, name, type, value, valueDes) =>
+            Modal.Handle(() => OpenModule<frmConfigEdit>(main), form =>
             {
-                Field<TextEdit>(form, "txtItemCode").Text = code;
-                Field<TextEdit>(form, "txtItemDes").Text = name;
-                Field<RadioGroup>(form, "radioValueType").SelectedIndex = (int)type;
-                Field<TextEdit>(form, "txtItemValue").Text = value;
-                Field<TextEdit>(form, "txtValueDes").Text = valueDes;
-                Click(form, "btnSave");
-            };
-            Action<Action> refused = action => Modal.Handle(action, Modal.Answer(texts));
+                Action<string, string, ConfigValueType, string, string> save = (code, name, type, value, valueDes) =>
+                {
+                    Field<TextEdit>(form, "txtItemCode").Text = code;
+                    Field<TextEdit>(form, "txtItemDes").Text = name;
+                    Field<RadioGroup>(form, "radioValueType").SelectedIndex = (int)type;
+                    Field<TextEdit>(form, "txtItemValue").Text = value;
+                    Field<TextEdit>(form, "txtValueDes").Text = valueDes;
+                    Click(form, "btnSave");
+                };
+                Action<Action> refused = action => Modal.Handle(action, Modal.Answer(texts));
 
-            save("SiteName", "站点名称", ConfigValueType.字符串值, "测试站点", "");
-            refused(() => save("MaxRows", "最大行数", ConfigValueType.整型值, "12a", ""));
-            save("MaxRows", "最大行数", ConfigValueType.整型值, "500", "");
-            refused(() => save("AutoSave", "自动保存", ConfigValueType.布尔值, "yes", ""));
-            save("AutoSave", "自动保存", ConfigValueType.布尔值, "true", "");
-            refused(() => save("Theme", "主题", ConfigValueType.单选值, "Blue", ""));
-            save("Theme", "主题", ConfigValueType.单选值, "Blue", "Blue,Green");
-            refused(() => save("Weekdays", "工作日", ConfigValueType.多选值, "1,2", ""));
-            save("Weekdays", "工作日", ConfigValueType.多选值, "1,2", "1,2,3,4,5");
-            refused(() => save("SiteName", "另一名称", ConfigValueType.字符串值, "x", ""));
-            refused(() => save("Other", "站点名称", ConfigValueType.字符串值, "x", ""));
+                Field<CheckEdit>(form, "ceSaveAndNew").Checked = true;
+                save("SiteName", "站点名称", ConfigValueType.字符串值, "测试站点", "");
+                refused(() => save("MaxRows", "最大行数", ConfigValueType.整型值, "12a", ""));
+                save("MaxRows", "最大行数", ConfigValueType.整型值, "500", "");
+                refused(() => save("AutoSave", "自动保存", ConfigValueType.布尔值, "yes", ""));
+                save("AutoSave", "自动保存", ConfigValueType.布尔值, "true", "");
+                refused(() => save("Theme", "主题", ConfigValueType.单选值, "Blue", ""));
+                save("Theme", "主题", ConfigValueType.单选值, "Blue", "Blue,Green");
+                refused(() => save("Weekdays", "工作日", ConfigValueType.多选值, "1,2", ""));
+                refused(() => save("SiteName", "另一名称", ConfigValueType.字符串值, "x", ""));
+                refused(() => save("Other", "站点名称", ConfigValueType.字符串值, "x", ""));
+                Assert.True(form.Visible);
+
+                // the last save without "continue" closes the window
+                Field<CheckEdit>(form, "ceSaveAndNew").Checked = false;
+                save("Weekdays", "工作日", ConfigValueType.多选值, "1,2", "1,2,3,4,5");
+            });
 
             Assert.Equal(new[] { "参数值必须是整型值！", "参数值必须是布尔值！", "单选或多选的参数值说明不能为空！",
                 "单选或多选的参数值说明不能为空！", "编码不能重复！", "名称不能重复！" }, texts);

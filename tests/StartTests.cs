@@ -119,17 +119,17 @@ namespace Tests
             Func<string, int> row = name => Enumerable.Range(0, view.RowCount).Single(i => (string)((GridEditorItem)view.GetRow(i)).RepositoryItem.Tag == name);
             view.SetRowCellValue(row("PageSize"), "下拉设置", "50");
             view.SetRowCellValue(row("FontStyle"), "下拉设置", "黑体");
-            view.SetRowCellValue(row("DbType"), "下拉设置", "MSSQL");
+            view.SetRowCellValue(row("CurrentStyle"), "下拉设置", "Office 2019 Black");
             view.SetRowCellValue(row("UserName"), "下拉设置", "");
             var texts = new List<string>();
             Modal.Handle(() => Field<Button>(form, "SimpleButton1").PerformClick(), Modal.Answer(texts));
 
             Assert.Equal("50", ConfigValue("PageSize"));
             Assert.Equal("黑体", ConfigValue("FontStyle"));
-            Assert.Equal("MSSQL", ConfigValue("DbType"));
+            Assert.Equal("Office 2019 Black", ConfigValue("CurrentStyle"));
             Assert.Equal("admin", ConfigValue("UserName"));
             Assert.Equal(50, SystemInfo.PageSize);
-            Assert.Equal(DataBaseType.MSSQL, SystemInfo.DbType);
+            Assert.Equal("Office 2019 Black", SystemInfo.CurrentStyle);
 
             SystemInfo.PageSize = 20;
             LocalConfigHelper.LoadConfig();

@@ -199,10 +199,10 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 
         private void BtnOk_Click(object sender, EventArgs e)
         {
-            // When the save-and-add box is unchecked, the organisation selector is reloaded
-            // afterwards so that it reflects the saved unit.
+            // When the save-and-add box is checked, the dialog stays open and the organisation
+            // selector is reloaded so that the saved unit can be picked as the next parent.
             SaveEntity(!this.ceIsSaveAdd.Checked);
-            if (!this.ceIsSaveAdd.Checked)
+            if (this.ceIsSaveAdd.Checked)
                 ocOrgSelector.UcOnLoad();
         }
 

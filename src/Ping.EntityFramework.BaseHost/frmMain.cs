@@ -74,7 +74,9 @@ namespace Ping.EntityFramework.BaseHost
                 return null;
             }
             var form = (Form)Activator.CreateInstance(type);
-            form.Show(this);
+            // 编辑窗体保存后以 DialogResult 关闭自身，须以模态打开
+            if (form is BaseEditForm) form.ShowDialog(this);
+            else form.Show(this);
             return form;
         }
     }
