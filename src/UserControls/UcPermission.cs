@@ -495,15 +495,23 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             {
                 string moduleId = e.Node.GetValue(Sys_Module.Instance.ModuleId_Column).ToString();
                 CurrentModuleId = moduleId.ToGuid();
-                // Detach the selection handler while rebinding and restoring ticks, so the grid's
-                // own check changes during rebinding do not strip the unsaved list. Each row is
-                // re-ticked only from NewUnsavedGridPermission, and the handler is attached again
-                // afterwards.
-                DevGridView.OnCheckBoxSelectionChanged -= new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
-                BindButton(CurrentModuleId);
-                LoadCurrentModulePermission();
-                DevGridView.OnCheckBoxSelectionChanged += new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
+                RebindButtons();
             }
+        }
+
+        /// <summary>
+        /// 重新绑定当前模块的按钮并按未保存权限集合勾选
+        /// </summary>
+        private void RebindButtons()
+        {
+            // Detach the selection handler while rebinding and restoring ticks, so the grid's
+            // own check changes during rebinding do not strip the unsaved list. Each row is
+            // re-ticked only from NewUnsavedGridPermission, and the handler is attached again
+            // afterwards.
+            DevGridView.OnCheckBoxSelectionChanged -= new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
+            BindButton(CurrentModuleId);
+            LoadCurrentModulePermission();
+            DevGridView.OnCheckBoxSelectionChanged += new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
         }
 
         /// <summary>
@@ -558,13 +566,10 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         private void btn_Button_Refresh_Click(object sender, EventArgs e)
         {
             // Discards unsaved button ticks by reseeding from the saved baseline, then rebinds the
-            // grid with the selection handler detached, so exactly the saved rows are ticked.
+            // grid, so exactly the saved rows are ticked.
             NewUnsavedGridPermission.Clear();
             NewUnsavedGridPermission.AddRange(SavedModulePermission);
-            DevGridView.OnCheckBoxSelectionChanged -= new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
-            BindButton(CurrentModuleId);
-            LoadCurrentModulePermission();
-            DevGridView.OnCheckBoxSelectionChanged += new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
+            RebindButtons();
         }
 
         /// <summary>
@@ -584,10 +589,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
                 MessageBoxUtil.Info(StringTable.GetString97());
                 SavedModulePermission.Clear();
                 NewUnsavedGridPermission.Clear();
-                DevGridView.OnCheckBoxSelectionChanged -= new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
-                BindButton(CurrentModuleId);
-                LoadCurrentModulePermission();
-                DevGridView.OnCheckBoxSelectionChanged += new SelectionChangedEventHandler(DevGridView_OnCheckBoxSelectionChanged);
+                RebindButtons();
             }
         }
 
