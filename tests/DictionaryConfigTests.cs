@@ -95,6 +95,18 @@ namespace Tests
         }
 
         [Fact]
+        public void EntryListMenuAdd_AddsAnEntryNotACategory()
+        {
+            var form = OpenModule<DictionaryForm>(Start());
+            var menu = Field<ContextMenuStrip>(Field<DevTreeListPager>(form, "devTreePager1"), "_menu");
+            var texts = new List<string>();
+
+            // as the toolbar's entry add, it first asks for a category to be picked
+            Modal.Handle(() => menu.Items[0].PerformClick(), Modal.Answer(texts));
+            Assert.Equal(new[] { StringTable.GetString235() }, texts);
+        }
+
+        [Fact]
         public void CategoryEdit_RefusesDuplicatesAndAddsContinuously()
         {
             var form = OpenModule<DictionaryForm>(Start());

@@ -205,6 +205,15 @@ namespace Tests
             Assert.Equal("Roles", Module("Role").ModuleName);
             WaitForTree(form, before);
             Assert.Equal("Roles", ((Sys_Module)Pager(form).TreeList.GetDataRecordByNode(Node(form, "Role"))).ModuleName);
+
+            // New, after an edit loaded a module, takes a code
+            Pager(form).TreeList.FocusedNode = Node(form, "Role");
+            Modal.Handle(() => Click(form, "btnEdit"), dialog =>
+            {
+                Click(dialog, "btnNew");
+                Assert.False(Field<TextEdit>(dialog, "edtModuleCode").ReadOnly);
+                Click(dialog, "btnCancel");
+            });
         }
 
         [Fact]

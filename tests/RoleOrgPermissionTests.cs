@@ -206,6 +206,9 @@ namespace Tests
             PickOrg(list, RootOrgId);
             Pager(list).GoToPage(2);
             Assert.Equal(Enumerable.Range(21, 5).Select(i => "R" + i.ToString("00")), Rows(list).Select(r => r.RoleCode));
+            // from page 2, an organization with one page of roles shows them
+            PickOrg(list, branch.OrgId);
+            Assert.Equal(new[] { "BR" }, Rows(list).Select(r => r.RoleCode));
         }
 
         [Fact]
@@ -222,6 +225,9 @@ namespace Tests
             F<TextEdit>(list, "txtKeyWord").Text = "SAL";
             Click(list, "btnQuery");
             Assert.Equal(new[] { "SALES" }, Rows(list).Select(r => r.RoleCode));
+            // typing filters with the text as it now reads
+            F<TextEdit>(list, "txtKeyWord").Text = "BU";
+            Assert.Equal(new[] { "BUY" }, Rows(list).Select(r => r.RoleCode));
         }
 
         [Fact]
@@ -313,6 +319,10 @@ namespace Tests
             Click(list, "btnTurnOut");
             Assert.Equal(0, Role("ONOFF").EnableMark);
             Assert.Equal(0, Rows(list)[0].EnableMark);
+            // an edit keeps the role disabled
+            Modal.Handle(() => Click(list, "btnEdit"), FillRole("ignored", "Renamed"));
+            Assert.Equal(0, Role("ONOFF").EnableMark);
+            Focus(list, "ONOFF");
             Click(list, "btnTurnOut");
             Assert.Equal(1, Role("ONOFF").EnableMark);
         }

@@ -126,6 +126,10 @@ namespace Tests
             F<TextEdit>(list, "txtKeywords").Text = "zha";
             Click(list, "btnSearch");
             Assert.Equal(new[] { "zhang" }, Rows(Pager(list)).Select(u => u.UserCode));
+
+            // typing filters with the text as it now reads
+            F<TextEdit>(list, "txtKeywords").Text = "li";
+            Assert.Equal(new[] { "li" }, Rows(Pager(list)).Select(u => u.UserCode));
         }
 
         [Fact]
@@ -200,6 +204,7 @@ namespace Tests
         public void EditsUser()
         {
             AddUser("ed", "编辑前");
+            ServiceFactoty<ISys_UserService>.Instance.Update(u => new Sys_User { EnableMark = 0 }, u => u.UserCode == "ed");
             var list = OpenModule<frmUser>(Start());
             Focus(list, "ed");
             Modal.Handle(() => Click(list, "btnEdit"), form =>
@@ -218,6 +223,7 @@ namespace Tests
             Assert.Equal("13912345678", user.Mobile);
             Assert.Equal("总公司", user.OrgName);
             Assert.Equal(AdminId, user.ModifyUserId);
+            Assert.Equal(0, user.EnableMark);
             Assert.Equal("编辑后", Rows(Pager(list)).Single(u => u.UserCode == "ed").UserName);
         }
 
@@ -297,8 +303,7 @@ namespace Tests
                 Assert.False(grid.GetRowCheckState(1));
                 grid.GridView.FocusedRowHandle = 0;
                 grid.SetRowCheckState(0, false);
-                grid.GridView.FocusedRowHandle = 1;
-                grid.SetRowCheckState(1, true);
+                grid.SetRowCheckState(1, true); // not the focused row
 
                 tree.FocusedNode = root.Nodes.Single();
                 Assert.Equal("角色2", ((Sys_Role)grid.GridView.GetRow(0)).RoleName);

@@ -149,7 +149,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// </summary>
         private void devTreePager1_OnAddNew(object sender, EventArgs e)
         {
-            toolStripButton添加_Click(sender, e);
+            toolStripButton添加子字典_Click(sender, e);
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 var ids = TreeListHelper.GetALLNodeIds(selectNode, StringTable.GetString79()); //所有树的list
                 if (ServiceFactoty<ISys_DicItemService>.Instance.DeleteDataItemByKey(ids))
                 {
-                    treeListMenu.Nodes.Remove(selectNode);
+                    (selectNode.ParentNode == null ? treeListMenu.Nodes : selectNode.ParentNode.Nodes).Remove(selectNode);
                 }
             }
         }

@@ -252,6 +252,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             // Without this, saving after a clear would update the previously edited row.
             Id = Guid.Empty;
             buttonInfo = null;
+            txtButtonCode.ReadOnly = false;
+            txtQuickCode.ReadOnly = false;
         }
 
         /// <summary>

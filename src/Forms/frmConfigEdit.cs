@@ -254,10 +254,12 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// <param name="e"></param>
         private void btnReset_Click(object sender, EventArgs e)
         {
-            // Id and model are cleared together so the next save is treated as an add.
+            // Id and model are cleared together so the next save is treated as an add, and the
+            // code box, locked by an edit, takes input again.
             ClearAllControl();
             base.Id = Guid.Empty;
             model = null;
+            this.txtItemCode.ReadOnly = false;
         }
 
         /// <summary>

@@ -184,6 +184,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             ClearAllControl();
             Id = Guid.Empty;
             model = null;
+            t_itemCode.ReadOnly = false;
         }
 
         private void simpleButton2_Click(object sender, EventArgs e)
@@ -193,7 +194,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             SaveEntity(!ce_IsContinuousAdd.Checked);
 
             //新增之后触发更新
-            if (!ce_IsContinuousAdd.Checked)
+            if (ce_IsContinuousAdd.Checked)
             {
                 ddis.UcOnLoad();
             }
@@ -262,6 +263,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 model.CreateUserId = GlobaData.LoginUserInfo.UserId;
                 model.CreateUserName = GlobaData.LoginUserInfo.UserName;
                 model.ParentItemDetailId = ddis.SelectValue;
+                model.EnableMark = (int)EnableMark.有效;
             }
             else
             {
@@ -286,13 +288,13 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             // instead of throwing.
             model.ValueType = EnumUtil.StringToEnum<ItemValueType>(rgem_valueType.EditValue.ToString(), ItemValueType.字符串).ToInt();
             model.ItemValue = t_itemValue.Text.Trim();
-            // IsDefault, EnableMark and DeleteMark are forced on every save, so editing an entry
-            // resets them to not-default, enabled and not deleted.
+            // IsDefault and DeleteMark are forced on every save, so editing an entry resets them to
+            // not-default and not deleted; a new entry starts enabled and an edited one keeps its
+            // enable state.
             model.IsDefault = Whether.否.ToInt();
             model.IsAllowDelete = ce_isAllowDelete.Checked ? AllowDelete.允许.ToInt() : AllowDelete.不允许.ToInt();
             model.IsAllowEdit = ce_isAllowEdit.Checked ? AllowEdit.允许.ToInt() : AllowEdit.不允许.ToInt();
 
-            model.EnableMark = (int)EnableMark.有效;
             model.DeleteMark = (int)DeleteMark.正常;
             model.Memo = t_Memo.Text;
         }

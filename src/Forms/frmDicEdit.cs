@@ -112,6 +112,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             ClearAllControl();
             Id = Guid.Empty;
             model = null;
+            t_itemCode.ReadOnly = false;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

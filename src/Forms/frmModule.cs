@@ -315,7 +315,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                     // the tree unchanged.
                     if (ServiceFactoty<ISys_ModuleService>.Instance.Update(i => new Sys_Module() { DeleteMark = DeleteMark.Deleted.ToInt() }, i => i.ModuleId.ToString().ToLower() == moduleCode) > 0)
                     {
-                        this.pgModule.TreeList.Nodes.Remove(treeListNode);
+                        (treeListNode.ParentNode == null ? this.pgModule.TreeList.Nodes : treeListNode.ParentNode.Nodes).Remove(treeListNode);
                     }
                 }
                 catch (Exception ex)

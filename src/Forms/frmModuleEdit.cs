@@ -186,6 +186,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 currentEntity.CreateUserId = GlobaData.LoginUserInfo.UserId;
                 currentEntity.CreateUserName = GlobaData.LoginUserInfo.UserName;
                 currentEntity.ParentModuleId = ucModule.SelectValue;
+                currentEntity.EnableMark = (int)EnableMark.Enable;
             }
             else
             {
@@ -213,9 +214,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             currentEntity.IsExpand = ceIsExpand.Checked ? Whether.YES.ToInt() : Whether.NO.ToInt();
             currentEntity.IsAllowDelete = ceAllowDelete.Checked ? AllowDelete.Allow.ToInt() : AllowDelete.Forbid.ToInt();
             currentEntity.IsAllowEdit = ceAllowEdit.Checked ? AllowEdit.Allow.ToInt() : AllowEdit.Forbid.ToInt();
-            // Every save resets the entry to enabled and not deleted, whatever its stored marks
-            // were.
-            currentEntity.EnableMark = (int)EnableMark.Enable;
+            // Every save marks the entry not deleted; a new entry starts enabled and an edited one
+            // keeps its enable state.
             currentEntity.DeleteMark = (int)DeleteMark.Undeleted;
             // The memo is saved as typed. Unlike the other text fields it is not trimmed.
             currentEntity.Memo = edtmemo.Text;
@@ -225,20 +225,21 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         #region 按钮事件
         /// <summary>
         /// Clearing Id and the entity makes the next save take the add path, including the
-        /// duplicate code check.
+        /// duplicate code check; the code box, locked by an edit, takes input again.
         /// </summary>
         private void btnNew_Click(object sender, EventArgs e)
         {
             ClearAllControl();
             Id = Guid.Empty;
             currentEntity = null;
+            edtModuleCode.ReadOnly = false;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // The selector is reloaded only when "continue after save" is unchecked.
+            // The selector is reloaded when "continue after save" keeps the form open.
             SaveEntity(!ceRefresh.Checked);
-            if (!ceRefresh.Checked)
+            if (ceRefresh.Checked)
                 ucModule.UcOnLoad();
         }
 

@@ -195,6 +195,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             base.ClearAllControl();
             base.Id = Guid.Empty;
             orgEntity = null;
+            this.txtOrgCode.ReadOnly = false;
         }
 
         private void BtnOk_Click(object sender, EventArgs e)

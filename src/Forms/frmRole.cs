@@ -38,7 +38,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.dgvPager.GridView.RowStyle += GridView_RowStyle;
             this.dgvPager.GridView.RowClick += GridView_RowClick;
             this.dgvPager.BestFitColumnWidth = false;
-            txtKeyWord.KeyPress += TxtKeyWord_KeyPress;
+            txtKeyWord.EditValueChanged += TxtKeyWord_EditValueChanged;
             tlOrg.FocusedNodeChanged += TlOrg_FocusedNodeChanged;
         }
 
@@ -115,9 +115,9 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         }
 
         /// <summary>
-        /// Reloads on every key press, so each character typed starts a fresh paged query.
+        /// Reloads whenever the text changes, so each character typed starts a fresh paged query.
         /// </summary>
-        void TxtKeyWord_KeyPress(object sender, KeyPressEventArgs e)
+        void TxtKeyWord_EditValueChanged(object sender, EventArgs e)
         {
             LoadData();
         }
@@ -219,6 +219,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             frmRoleEdit.AddContinueEvent += LoadData;
             if (frmRoleEdit.ShowDialog() == DialogResult.OK)
                 LoadData();
+            frmRoleEdit.Dispose();
         }
         private void btnEdit_Click(object sender, EventArgs e)
         {
@@ -239,6 +240,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             frmRoleEdit.AddContinueEvent += LoadData;
             if (frmRoleEdit.ShowDialog() == DialogResult.OK)
                 LoadData();
+            frmRoleEdit.Dispose();
         }
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -299,6 +301,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 string roleName = this.dgvPager.GridView.GetRowCellValue(currentRowHandle, Sys_Role._.RoleName).ToString();
                 frmSetPermission frmSetPermission = new frmSetPermission(PermissionCatagory.Role, roleId, roleName);
                 frmSetPermission.ShowDialog();
+                frmSetPermission.Dispose();
             }
         }
         private void btnQuery_Click(object sender, EventArgs e)

@@ -185,6 +185,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 this.eSys_Role.CreateTime = DateTime.Now;
                 this.eSys_Role.CreateUserId = GlobaData.LoginUserInfo.UserId;
                 this.eSys_Role.CreateUserName = GlobaData.LoginUserInfo.UserName;
+                this.eSys_Role.EnableMark = (int)EnableMark.启用;
             }
             else
             {
@@ -213,9 +214,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.eSys_Role.SortCode = (int)spinSortCode.Value;
             this.eSys_Role.IsAllowDelete = ckAllowDelete.Checked ? (int)AllowDelete.允许 : (int)AllowDelete.禁止;
             this.eSys_Role.IsAllowEdit = ckAllowEdit.Checked ? (int)AllowEdit.允许 : (int)AllowEdit.禁止;
-            // Every save forces the role enabled and not deleted, overwriting whatever the stored
-            // record had.
-            this.eSys_Role.EnableMark = (int)EnableMark.启用;
+            // Every save marks the role not deleted; a new role starts enabled and an edited one
+            // keeps its enable state.
             this.eSys_Role.DeleteMark = (int)DeleteMark.未删除;
             this.eSys_Role.Memo = txtMemo.Text;
         }
@@ -238,6 +238,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             ClearAllControl();
             this.Id = Guid.Empty;
             this.eSys_Role = null;
+            txtRoleCode.ReadOnly = false;
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -99,6 +99,9 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         {
             if (gvDisplay.GridView.RowCount > 0)
             {
+                // The selection handler is detached while ticks are restored, so rows not yet
+                // restored are not taken for unticked ones and dropped from RoleList.
+                gvDisplay.OnCheckBoxSelectionChanged -= GvDisplay_OnCheckBoxSelectionChanged;
                 for (var i = 0; i < gvDisplay.GridView.RowCount; i++)
                 {
                     var rowValue = gvDisplay.GridView.GetRowCellValue(i, nameof(Sys_Role.RoleId));
@@ -113,35 +116,39 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                         }
                     }
                 }
+                gvDisplay.OnCheckBoxSelectionChanged += GvDisplay_OnCheckBoxSelectionChanged;
             }
         }
         private void GvDisplay_OnCheckBoxSelectionChanged(object sender, EventArgs e)
         {
-            // The changed row is taken to be the focused one.
-            var RowHandle = gvDisplay.GridView.FocusedRowHandle;
-            var Selected = gvDisplay.GetRowCheckState(RowHandle);
-            var CurrentRole = gvDisplay.GridView.GetRow(RowHandle) as Sys_Role;
-            if (Selected)
+            // Every row of the grid is reconciled with RoleList: one change may tick several rows,
+            // or a row other than the focused one.
+            for (var RowHandle = 0; RowHandle < gvDisplay.GridView.RowCount; RowHandle++)
             {
-                // Guards against a duplicate entry when a row already listed is ticked again, as
-                // after restoring ticks.
-                var IsExist = RoleList.Any(m => m.RoleId == CurrentRole.RoleId);
-                if (!IsExist)
+                var Selected = gvDisplay.GetRowCheckState(RowHandle);
+                var CurrentRole = gvDisplay.GridView.GetRow(RowHandle) as Sys_Role;
+                if (Selected)
                 {
-                    RoleList.Add(new Sys_Role()
+                    // Guards against a duplicate entry, as every ticked row is visited again on each
+                    // change.
+                    var IsExist = RoleList.Any(m => m.RoleId == CurrentRole.RoleId);
+                    if (!IsExist)
                     {
-                        RoleId = CurrentRole.RoleId,
-                        RoleName = CurrentRole.RoleName,
-                    });
+                        RoleList.Add(new Sys_Role()
+                        {
+                            RoleId = CurrentRole.RoleId,
+                            RoleName = CurrentRole.RoleName,
+                        });
+                    }
                 }
-            }
-            else
-            {
-                var index = RoleList.FindIndex(m => m.RoleId == CurrentRole.RoleId);
-                // Unticking a role that was never listed leaves RoleList unchanged.
-                if (index >= 0)
+                else
                 {
-                    RoleList.RemoveAt(index);
+                    var index = RoleList.FindIndex(m => m.RoleId == CurrentRole.RoleId);
+                    // Unticking a role that was never listed leaves RoleList unchanged.
+                    if (index >= 0)
+                    {
+                        RoleList.RemoveAt(index);
+                    }
                 }
             }
         }

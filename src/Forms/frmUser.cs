@@ -77,7 +77,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             devGridViewPager1.BestFitColumnWidth = false;
 
             //搜素框
-            txtKeywords.KeyPress += TxtKeywords_KeyPress;
+            txtKeywords.EditValueChanged += TxtKeywords_EditValueChanged;
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TxtKeywords_KeyPress(object sender, KeyPressEventArgs e)
+        private void TxtKeywords_EditValueChanged(object sender, EventArgs e)
         {
             this.BindDataList();
         }
@@ -289,6 +289,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             {
                 this.BindDataList();
             }
+            frmUserEdit.Dispose();
         }
 
         /// <summary>
@@ -318,6 +319,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             {
                 this.BindDataList();
             }
+            frmUserEdit.Dispose();
         }
 
         /// <summary>
@@ -460,6 +462,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 // The permission dialog is scoped to the User category for this single user.
                 frmSetPermission frmSetPermission = new frmSetPermission(PermissionCatagory.User, userId, userName);
                 frmSetPermission.ShowDialog();
+                frmSetPermission.Dispose();
             }
             else
             {
@@ -480,6 +483,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 // The dialog receives the bound row object itself rather than an id.
                 frmSelectRole frmSelectRole = new frmSelectRole(devGridViewPager1.GridView.GetRow(selectRowID) as Sys_User);
                 frmSelectRole.ShowDialog();
+                frmSelectRole.Dispose();
             }
             else
             {

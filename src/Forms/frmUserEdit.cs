@@ -191,8 +191,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 
         /// <summary>
         /// Shared by both save paths: a null _entity means a new record (creation stamps and
-        /// default password), otherwise modification stamps. Audit, enable and delete marks are
-        /// reset to passed, enabled and not deleted on every save, edits included.
+        /// default password, enabled), otherwise modification stamps. Audit and delete marks are
+        /// reset to passed and not deleted on every save, edits included.
         /// </summary>
         private void UpdateEntity()
         {
@@ -207,6 +207,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 _entity.Password = Ping.EntityFramework.Utils.CryptoUtil.AESEncrypt(
                     Ping.EntityFramework.Common.ConfigTool.GetItemValue<string>(StringTable.GetString485(), StringTable.GetString61()),
                     StringTable.GetString486());
+                _entity.EnableMark = Ping.EntityFramework.Common.EnableMark.Enable.ToInt();
             }
             else
             {
@@ -225,7 +226,6 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             _entity.Mobile = txtMobile.Text.Trim();
             _entity.Telephone = txtTelephone.Text.Trim();
             _entity.AuditStatus = Ping.EntityFramework.Common.AuditStatus.Passed.ToInt();
-            _entity.EnableMark = Ping.EntityFramework.Common.EnableMark.Enable.ToInt();
             _entity.DeleteMark = Ping.EntityFramework.Common.DeleteMark.NotDeleted.ToInt();
             _entity.Memo = txtMemo.Text;
         }
@@ -240,10 +240,11 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         private void sbtnNew_Click(object sender, EventArgs e)
         {
             // Resets Id and _entity along with the controls so that the next save is treated as an
-            // add, not an update.
+            // add, not an update, and unlocks the code box that an edit locked.
             ClearAllControl();
             this.Id = Guid.Empty;
             _entity = null;
+            txtUserCode.ReadOnly = false;
         }
 
         private void sbtnOk_Click(object sender, EventArgs e)
