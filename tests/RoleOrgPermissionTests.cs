@@ -392,14 +392,16 @@ namespace Tests
         public void RolePermission_TickSaveReloadAndClear()
         {
             AddRoleButtons();
+            var solo = new Sys_Module { ModuleCode = "Solo", ModuleName = "Solo", EnableMark = 1, CreateTime = DateTime.Now }; // top level, no children
+            ServiceFactoty<ISys_ModuleService>.Instance.AddEntity(solo);
             var role = AddRole("CLERKS", "Clerks");
             var list = OpenModule<frmRole>(Start());
             Focus(list, "CLERKS");
 
-            Modal.Handle(() => Click(list, "btnModule"), Grant(new[] { RoleModuleId }, new[] { "btnAdd" }));
+            Modal.Handle(() => Click(list, "btnModule"), Grant(new[] { RoleModuleId, solo.ModuleId }, new[] { "btnAdd" }));
 
             var saved = Permissions(role.RoleId);
-            Assert.Equal(new[] { RoleModuleId, SystemMenuId }.OrderBy(g => g), saved.Where(p => p.ItemType == ModuleType.Module.ToInt()).Select(p => p.ItemId).OrderBy(g => g));
+            Assert.Equal(new[] { RoleModuleId, SystemMenuId, solo.ModuleId }.OrderBy(g => g), saved.Where(p => p.ItemType == ModuleType.Module.ToInt()).Select(p => p.ItemId).OrderBy(g => g));
             var button = saved.Single(p => p.ItemType == ModuleType.Button.ToInt());
             Assert.Equal(RoleModuleId, button.ModuleId);
             Assert.Equal("btnAdd", ServiceFactoty<ISys_ButtonService>.Instance.First(b => b.ButtonId == button.ItemId).ButtonCode);
@@ -411,7 +413,7 @@ namespace Tests
             {
                 var uc = form.Controls.OfType<UcPermission>().Single();
                 var tree = F<TreeList>(uc, "treeList_parent");
-                Assert.Equal(new[] { SystemMenuId, RoleModuleId }, All(tree).Where(n => n.CheckState == CheckState.Checked).Select(n => (Guid)n.GetValue("ModuleId")));
+                Assert.Equal(new[] { SystemMenuId, RoleModuleId, solo.ModuleId }, All(tree).Where(n => n.CheckState == CheckState.Checked).Select(n => (Guid)n.GetValue("ModuleId")));
                 Modal.Handle(() => Click(uc, "btn_Save"), Modal.Answer(texts), Modal.Answer(texts));
                 Assert.DoesNotContain(All(tree), n => n.CheckState != CheckState.Unchecked);
                 form.DialogResult = DialogResult.Cancel;
@@ -427,6 +429,9 @@ namespace Tests
             var list = OpenModule<frmRole>(Start());
             Focus(list, "CLERKS");
             Modal.Handle(() => Click(list, "btnModule"), Grant(new[] { RoleModuleId }, new[] { "btnAdd", "btnModule" }));
+            var menuButton = new Sys_Button { ModuleId = SystemMenuId, ButtonCode = "btnMenu", ButtonName = "btnMenu", CreateTime = DateTime.Now };
+            ServiceFactoty<ISys_ButtonService>.Instance.AddEntity(menuButton);
+            ServiceFactoty<ISys_PermissionService>.Instance.AddEntity(new Sys_Permission { ObjectId = role.RoleId, Category = PermissionCatagory.Role.ToInt(), ItemType = ModuleType.Button.ToInt(), ItemId = menuButton.ButtonId, ModuleId = SystemMenuId });
 
             var texts = new List<string>();
             Modal.Handle(() => Click(list, "btnModule"), form =>
@@ -434,8 +439,11 @@ namespace Tests
                 var uc = form.Controls.OfType<UcPermission>().Single();
                 F<XtraTabControl>(uc, "tabControl").SelectedTabPage = F<XtraTabPage>(uc, "tab_ModulePermission");
                 var moduleTree = F<TreeList>(uc, "treeList_modulegrid");
-                moduleTree.FocusedNode = All(moduleTree).Single(n => (Guid)n.GetValue("ModuleId") == RoleModuleId);
                 var grid = F<DevGridView>(uc, "DevGridView");
+                // the module focused on entering the tab shows its saved button ticked
+                Assert.Equal(SystemMenuId, (Guid)moduleTree.FocusedNode.GetValue("ModuleId"));
+                Assert.True(grid.GetRowCheckState(0));
+                moduleTree.FocusedNode = All(moduleTree).Single(n => (Guid)n.GetValue("ModuleId") == RoleModuleId);
                 Func<string, int> row = code => Enumerable.Range(0, grid.GridView.RowCount).Single(i => ((Sys_Button)grid.GridView.GetRow(i)).ButtonCode == code);
                 Func<string[]> ticked = () => Enumerable.Range(0, grid.GridView.RowCount).Where(grid.GetRowCheckState).Select(i => ((Sys_Button)grid.GridView.GetRow(i)).ButtonCode).ToArray();
 

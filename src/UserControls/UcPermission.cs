@@ -237,9 +237,16 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         private void ForeachParentList(DevExpress.XtraTreeList.Nodes.TreeListNode parent)
         {
             // Collects every checked or indeterminate descendant, then adds the parent itself once
-            // any child qualified. A top-level node is added only through this parent step, so a
-            // checked root with no checked children is never collected.
-            if (parent.Nodes.Count == 0) return;
+            // any child qualified. A top-level node is added through this parent step, or, when it
+            // has no children, by itself when checked.
+            if (parent.Nodes.Count == 0)
+            {
+                if (parent.ParentNode == null && parent.CheckState == CheckState.Checked)
+                {
+                    ParentPermissionIds.Add(Guid.Parse(parent.GetValue(Sys_Module.Instance.ModuleId_Column).ToString()));
+                }
+                return;
+            }
             bool isParent = false;
             foreach (DevExpress.XtraTreeList.Nodes.TreeListNode childNode in parent.Nodes)
             {
@@ -445,16 +452,16 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         /// <param name="e"></param>
         private void tabControl_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
-            // Entering the button tab rebuilds the module tree from ParentPermissionIds and seeds
-            // the unsaved list from the saved button rights. Menu ticks that were not saved
-            // through Add still count here, because btn_Add_Click rewrote ParentPermissionIds from
-            // the tree.
+            // Entering the button tab seeds the unsaved list from the saved button rights, then
+            // rebuilds the module tree from ParentPermissionIds, so the module it focuses first
+            // shows its saved buttons ticked. Menu ticks that were not saved through Add still
+            // count here, because btn_Add_Click rewrote ParentPermissionIds from the tree.
             if (e.Page.Name == this.tab_ModulePermission.Name)
             {
                 this.ShowWaitForm();
-                BindModuleCache();
                 NewUnsavedGridPermission.Clear();
                 NewUnsavedGridPermission.AddRange(SavedModulePermission);
+                BindModuleCache();
                 this.HideWaitForm();
             }
             else
