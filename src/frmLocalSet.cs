@@ -65,7 +65,7 @@ namespace Ping.EntityFramework.BaseSystem.UI
                         {
                             // Name checks come before type checks, so these named entries get
                             // their fixed editor whatever their type attribute holds.
-                            if (propertyName.ToUpper() == "FONTSIZE")
+                            if (propertyName.ToUpper() == "FONTSTYLE")
                             {
                                 var text = new RepositoryItemFontEdit() { AutoHeight = false, Tag = propertyName };
                                 // Registering with the grid's RepositoryItems lets the grid own
@@ -137,7 +137,10 @@ namespace Ping.EntityFramework.BaseSystem.UI
                     }
                 }
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                MessageBoxUtil.ErrorEx(ex);
+            }
         }
         /// <summary>
         /// 用适当的值填充repositoryItem

@@ -108,6 +108,10 @@ namespace Tests
             var dbType = Enumerable.Range(0, view.RowCount).Select(i => (GridEditorItem)view.GetRow(i)).Single(r => (string)r.RepositoryItem.Tag == "DbType");
             Assert.IsType<RepositoryItemComboBox>(dbType.RepositoryItem);
             Assert.Equal("Sqlite", dbType.Value);
+            // the font picker edits the font's name, the size takes a number
+            Func<string, object> editor = name => Enumerable.Range(0, view.RowCount).Select(i => (GridEditorItem)view.GetRow(i)).Single(r => (string)r.RepositoryItem.Tag == name).RepositoryItem;
+            Assert.IsType<RepositoryItemFontEdit>(editor("FontStyle"));
+            Assert.IsType<RepositoryItemSpinEdit>(editor("FontSize"));
         }
 
         [Fact]
