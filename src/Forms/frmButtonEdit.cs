@@ -245,7 +245,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// <summary>
         /// 清空
         /// </summary>
-        private void FlatButton2_Click(object sender, EventArgs e)
+        private void btnClear_Click(object sender, EventArgs e)
         {
             ClearAllControl();
             // Resetting Id and the entity after clearing makes the next save take the add path.
@@ -259,7 +259,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// <summary>
         /// 保存信息
         /// </summary>
-        private void SimpleButton1_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             // When the continue box is unchecked, true is passed to SaveEntity, and when it is
             // checked, false is passed. This lets continuous entry keep the dialog open.
@@ -269,7 +269,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// <summary>
         /// 窗体关闭
         /// </summary>
-        private void SimpleButton5_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
         }
@@ -277,7 +277,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// <summary>
         /// 拼音转换
         /// </summary>
-        private void TxtDictionaryName_EditValueChanged(object sender, System.EventArgs e)
+        private void txtButtonName_EditValueChanged(object sender, System.EventArgs e)
         {
             // This fires on every change to the name, so it overwrites any quick code typed by
             // hand. It also still runs while txtQuickCode is read-only.
@@ -412,7 +412,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.txtButtonName.Size = new System.Drawing.Size(374, 20);
             this.txtButtonName.StyleController = this.layoutControl1;
             this.txtButtonName.TabIndex = 5;
-            this.txtButtonName.EditValueChanged += new System.EventHandler(this.TxtDictionaryName_EditValueChanged);
+            this.txtButtonName.EditValueChanged += new System.EventHandler(this.txtButtonName_EditValueChanged);
             // 
             // lciButtonName
             // 
@@ -541,7 +541,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.btnClear.Size = new System.Drawing.Size(75, 23);
             this.btnClear.TabIndex = 15;
             this.btnClear.Text = StringTable.GetString164();
-            this.btnClear.Click += new System.EventHandler(this.FlatButton2_Click);
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // btnSave
             // 
@@ -551,7 +551,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 16;
             this.btnSave.Text = StringTable.GetString166();
-            this.btnSave.Click += new System.EventHandler(this.SimpleButton1_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnClose
             // 
@@ -561,7 +561,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 17;
             this.btnClose.Text = StringTable.GetString169();
-            this.btnClose.Click += new System.EventHandler(this.SimpleButton5_Click);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // chkIsContinue
             // 

@@ -491,7 +491,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             }
         }
 
-        private void magBtnRefresh_Click(object sender, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             this.BindDataList();
         }
@@ -712,7 +712,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.btnSearch.StyleController = this.layoutControl1;
             this.btnSearch.TabIndex = 5;
             this.btnSearch.Text = StringTable.GetString204();
-            this.btnSearch.Click += new System.EventHandler(this.magBtnRefresh_Click);
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // txtKeywords
             // 
