@@ -33,7 +33,7 @@ namespace Ping.EntityFramework.BaseSystem.UI
             this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colValue = new DevExpress.XtraGrid.Columns.GridColumn();
             this.flpbottom = new System.Windows.Forms.FlowLayoutPanel();
-            this.SimpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
             this.flpbottom.SuspendLayout();
@@ -93,7 +93,7 @@ namespace Ping.EntityFramework.BaseSystem.UI
             // 
             // flpbottom
             // 
-            this.flpbottom.Controls.Add(this.SimpleButton1);
+            this.flpbottom.Controls.Add(this.btnSave);
             this.flpbottom.Dock = System.Windows.Forms.DockStyle.Top;
             this.flpbottom.Location = new System.Drawing.Point(0, 0);
             this.flpbottom.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -102,19 +102,19 @@ namespace Ping.EntityFramework.BaseSystem.UI
             this.flpbottom.Size = new System.Drawing.Size(943, 60);
             this.flpbottom.TabIndex = 19;
             // 
-            // SimpleButton1
+            // btnSave
             // 
-            this.SimpleButton1.Appearance.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.SimpleButton1.Appearance.Options.UseFont = true;
-            this.SimpleButton1.ImageLocation = DevExpress.XtraEditors.ImageLocation.TopCenter;
-            this.SimpleButton1.ImageUri.Uri = "Save";
-            this.SimpleButton1.Location = new System.Drawing.Point(3, 10);
-            this.SimpleButton1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.SimpleButton1.Name = "SimpleButton1";
-            this.SimpleButton1.Size = new System.Drawing.Size(104, 43);
-            this.SimpleButton1.TabIndex = 0;
-            this.SimpleButton1.Text = "保存设置";
-            this.SimpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnSave.Appearance.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSave.Appearance.Options.UseFont = true;
+            this.btnSave.ImageLocation = DevExpress.XtraEditors.ImageLocation.TopCenter;
+            this.btnSave.ImageUri.Uri = "Save";
+            this.btnSave.Location = new System.Drawing.Point(3, 10);
+            this.btnSave.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(104, 43);
+            this.btnSave.TabIndex = 0;
+            this.btnSave.Text = "保存设置";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // frmLocalSet
             // 
@@ -139,6 +139,6 @@ namespace Ping.EntityFramework.BaseSystem.UI
         private DevExpress.XtraGrid.Columns.GridColumn colName;
         private DevExpress.XtraGrid.Columns.GridColumn colValue;
         private System.Windows.Forms.FlowLayoutPanel flpbottom;
-        private DevExpress.XtraEditors.SimpleButton SimpleButton1;
+        private DevExpress.XtraEditors.SimpleButton btnSave;
     }
 }

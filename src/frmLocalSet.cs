@@ -168,7 +168,7 @@ namespace Ping.EntityFramework.BaseSystem.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void simpleButton1_Click(object sender, System.EventArgs e)
+        private void btnSave_Click(object sender, System.EventArgs e)
         {
             try
             {

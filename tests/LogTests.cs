@@ -79,7 +79,7 @@ namespace Tests
             var form = OpenModule<frmOperateLog>(main);
             var pager = Field<DevGridViewPager>(form, "pager");
 
-            Field<SimpleButton>(form, "simpleButton1").PerformClick();
+            Field<SimpleButton>(form, "btnSearch").PerformClick();
             Assert.Equal(4, pager.PagerInfo.RecordCount);
             Assert.Equal(new[] { "Sys_Role", "Sys_Config" }, Column(pager, "TableName"));
             Assert.Equal(new[] { "insert", "delete" }, Column(pager, "ActionType"));
@@ -90,7 +90,7 @@ namespace Tests
 
             pager.GoToPage(1);
             Field<TextEdit>(form, "txtKeyWord").Text = "Config";
-            Field<SimpleButton>(form, "simpleButton1").PerformClick();
+            Field<SimpleButton>(form, "btnSearch").PerformClick();
             Assert.Equal(3, pager.PagerInfo.RecordCount);
             Assert.Equal(new[] { "delete", "update" }, Column(pager, "ActionType"));
 
@@ -101,7 +101,7 @@ namespace Tests
             Assert.All(lines.Skip(1), l => Assert.Contains("Sys_Config", l));
 
             Field<DateEdit>(form, "dteEndDate").DateTime = ServiceFactoty<ISys_OperateLogService>.Instance.First(l => true, "Id").CreateTime;
-            Field<SimpleButton>(form, "simpleButton1").PerformClick();
+            Field<SimpleButton>(form, "btnSearch").PerformClick();
             Assert.Equal(new[] { "insert" }, Column(pager, "ActionType"));
         }
 

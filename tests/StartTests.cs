@@ -126,7 +126,7 @@ namespace Tests
             view.SetRowCellValue(row("CurrentStyle"), "下拉设置", "Office 2019 Black");
             view.SetRowCellValue(row("UserName"), "下拉设置", "");
             var texts = new List<string>();
-            Modal.Handle(() => Field<Button>(form, "SimpleButton1").PerformClick(), Modal.Answer(texts));
+            Modal.Handle(() => Field<Button>(form, "btnSave").PerformClick(), Modal.Answer(texts));
 
             Assert.Equal("50", ConfigValue("PageSize"));
             Assert.Equal("黑体", ConfigValue("FontStyle"));

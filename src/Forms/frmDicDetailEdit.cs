@@ -179,7 +179,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// Resets the form to add mode; Id and model must both be cleared or the next save would
         /// still update the previous record.
         /// </summary>
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnNew_Click(object sender, EventArgs e)
         {
             ClearAllControl();
             Id = Guid.Empty;
@@ -187,7 +187,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             t_itemCode.ReadOnly = false;
         }
 
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             // The flag passed is the inverse of the continuous-add box, so the form closes after
             // saving only when continuous add is off.
@@ -325,8 +325,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
-        private DevExpress.XtraEditors.SimpleButton simpleButton2;
+        private DevExpress.XtraEditors.SimpleButton btnNew;
+        private DevExpress.XtraEditors.SimpleButton btnSave;
         private DevExpress.XtraEditors.SimpleButton btnClose;
         private DevExpress.XtraEditors.CheckEdit ce_IsContinuousAdd;
         private DicItemDetailSelector ddis;
@@ -350,8 +350,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.ddis = new DicItemDetailSelector();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnNew = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             this.btnClose = new DevExpress.XtraEditors.SimpleButton();
             this.ce_IsContinuousAdd = new DevExpress.XtraEditors.CheckEdit();
             this.t_itemCode = new DevExpress.XtraEditors.TextEdit();
@@ -437,8 +437,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.Controls.Add(this.simpleButton1);
-            this.flowLayoutPanel1.Controls.Add(this.simpleButton2);
+            this.flowLayoutPanel1.Controls.Add(this.btnNew);
+            this.flowLayoutPanel1.Controls.Add(this.btnSave);
             this.flowLayoutPanel1.Controls.Add(this.btnClose);
             this.flowLayoutPanel1.Controls.Add(this.ce_IsContinuousAdd);
             this.flowLayoutPanel1.Location = new System.Drawing.Point(12, 290);
@@ -447,25 +447,25 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.flowLayoutPanel1.Size = new System.Drawing.Size(451, 50);
             this.flowLayoutPanel1.TabIndex = 15;
             // 
-            // simpleButton1
+            // btnNew
             // 
-            this.simpleButton1.ImageUri.Uri = StringTable.GetString162();
-            this.simpleButton1.Location = new System.Drawing.Point(73, 13);
-            this.simpleButton1.Name = StringTable.GetString163();
-            this.simpleButton1.Size = new System.Drawing.Size(75, 23);
-            this.simpleButton1.TabIndex = 15;
-            this.simpleButton1.Text = StringTable.GetString164();
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnNew.ImageUri.Uri = StringTable.GetString162();
+            this.btnNew.Location = new System.Drawing.Point(73, 13);
+            this.btnNew.Name = StringTable.GetString163();
+            this.btnNew.Size = new System.Drawing.Size(75, 23);
+            this.btnNew.TabIndex = 15;
+            this.btnNew.Text = StringTable.GetString164();
+            this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
             // 
-            // simpleButton2
+            // btnSave
             // 
-            this.simpleButton2.ImageUri.Uri = StringTable.GetString165();
-            this.simpleButton2.Location = new System.Drawing.Point(154, 13);
-            this.simpleButton2.Name = StringTable.GetString49();
-            this.simpleButton2.Size = new System.Drawing.Size(75, 23);
-            this.simpleButton2.TabIndex = 16;
-            this.simpleButton2.Text = StringTable.GetString166();
-            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.btnSave.ImageUri.Uri = StringTable.GetString165();
+            this.btnSave.Location = new System.Drawing.Point(154, 13);
+            this.btnSave.Name = StringTable.GetString49();
+            this.btnSave.Size = new System.Drawing.Size(75, 23);
+            this.btnSave.TabIndex = 16;
+            this.btnSave.Text = StringTable.GetString166();
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnClose
             // 

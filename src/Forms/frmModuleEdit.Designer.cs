@@ -26,7 +26,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 		private void InitializeComponent()
 		{
 			this.layoutControl1 = new global::DevExpress.XtraLayout.LayoutControl();
-			this.btnIconSelect1 = new global::DevExpress.XtraEditors.SimpleButton();
+			this.btnSelectedIconSelect = new global::DevExpress.XtraEditors.SimpleButton();
 			this.btnIconSelect = new global::DevExpress.XtraEditors.SimpleButton();
 			this.flowLayoutPanel1 = new global::System.Windows.Forms.FlowLayoutPanel();
 			this.btnNew = new global::DevExpress.XtraEditors.SimpleButton();
@@ -106,7 +106,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 			// 
 			// layoutControl1
 			// 
-			this.layoutControl1.Controls.Add(this.btnIconSelect1);
+			this.layoutControl1.Controls.Add(this.btnSelectedIconSelect);
 			this.layoutControl1.Controls.Add(this.btnIconSelect);
 			this.layoutControl1.Controls.Add(this.flowLayoutPanel1);
 			this.layoutControl1.Controls.Add(this.ucModule);
@@ -132,15 +132,15 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 			this.layoutControl1.TabIndex = 0;
 			this.layoutControl1.Text = "layoutControl1";
 			// 
-			// btnIconSelect1
+			// btnSelectedIconSelect
 			// 
-			this.btnIconSelect1.Location = new global::System.Drawing.Point(474, 230);
-			this.btnIconSelect1.Name = "btnIconSelect1";
-			this.btnIconSelect1.Size = new global::System.Drawing.Size(28, 22);
-			this.btnIconSelect1.StyleController = this.layoutControl1;
-			this.btnIconSelect1.TabIndex = 20;
-			this.btnIconSelect1.Text = "...";
-			this.btnIconSelect1.Click += new global::System.EventHandler(this.btnIconSelect1_Click);
+			this.btnSelectedIconSelect.Location = new global::System.Drawing.Point(474, 230);
+			this.btnSelectedIconSelect.Name = "btnSelectedIconSelect";
+			this.btnSelectedIconSelect.Size = new global::System.Drawing.Size(28, 22);
+			this.btnSelectedIconSelect.StyleController = this.layoutControl1;
+			this.btnSelectedIconSelect.TabIndex = 20;
+			this.btnSelectedIconSelect.Text = "...";
+			this.btnSelectedIconSelect.Click += new global::System.EventHandler(this.btnSelectedIconSelect_Click);
 			// 
 			// btnIconSelect
 			// 
@@ -514,7 +514,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 			// 
 			// layoutControlItem11
 			// 
-			this.layoutControlItem11.Control = this.btnIconSelect1;
+			this.layoutControlItem11.Control = this.btnSelectedIconSelect;
 			this.layoutControlItem11.Location = new global::System.Drawing.Point(462, 218);
 			this.layoutControlItem11.Name = "layoutControlItem11";
 			this.layoutControlItem11.Size = new global::System.Drawing.Size(32, 26);
@@ -599,7 +599,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 		private global::DevExpress.XtraEditors.CheckEdit ceRefresh;
 		private global::DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
 		private global::DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
-		private global::DevExpress.XtraEditors.SimpleButton btnIconSelect1;
+		private global::DevExpress.XtraEditors.SimpleButton btnSelectedIconSelect;
 		private global::DevExpress.XtraEditors.SimpleButton btnIconSelect;
 		private global::DevExpress.XtraEditors.TextEdit edtImageIndex;
 		private global::DevExpress.XtraLayout.LayoutControlItem layoutControlItem13;

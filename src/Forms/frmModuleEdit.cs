@@ -259,7 +259,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             }
         }
 
-        private void btnIconSelect1_Click(object sender, EventArgs e)
+        private void btnSelectedIconSelect_Click(object sender, EventArgs e)
         {
             string result = ImageHelper.SelectIconImage(Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "Theme\\Icon"));
             if (!string.IsNullOrEmpty(result))

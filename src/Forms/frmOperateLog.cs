@@ -166,7 +166,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 		}
 
 		//查询
-		private void simpleButton1_Click(object sender, EventArgs e)
+		private void btnSearch_Click(object sender, EventArgs e)
 		{
 			SearchData();
 		}
@@ -191,7 +191,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 			this.dteBeginDate = new DateEdit();
 			this.dteEndDate = new DateEdit();
 			this.txtKeyWord = new TextEdit();
-			this.simpleButton1 = new SimpleButton();
+			this.btnSearch = new SimpleButton();
 			this.layoutControlGroup1 = new LayoutControlGroup();
 			this.layoutControlItem1 = new LayoutControlItem();
 			this.layoutControlItem2 = new LayoutControlItem();
@@ -277,7 +277,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 			this.layoutControl1.Controls.Add(this.dteBeginDate);
 			this.layoutControl1.Controls.Add(this.dteEndDate);
 			this.layoutControl1.Controls.Add(this.txtKeyWord);
-			this.layoutControl1.Controls.Add(this.simpleButton1);
+			this.layoutControl1.Controls.Add(this.btnSearch);
 			this.layoutControl1.Location = new Point(2, 2);
 			this.layoutControl1.Name = StringTable.GetString139();
 			this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle(207, 221, 450, 400);
@@ -346,16 +346,16 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 			this.txtKeyWord.StyleController = this.layoutControl1;
 			this.txtKeyWord.TabIndex = 7;
 			// 
-			// simpleButton1
+			// btnSearch
 			// 
-			this.simpleButton1.Image = (Image)resources.GetObject(StringTable.GetString312());
-			this.simpleButton1.Location = new Point(606, 12);
-			this.simpleButton1.Name = StringTable.GetString203();
-			this.simpleButton1.Size = new Size(71, 22);
-			this.simpleButton1.StyleController = this.layoutControl1;
-			this.simpleButton1.TabIndex = 8;
-			this.simpleButton1.Text = StringTable.GetString204();
-			this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
+			this.btnSearch.Image = (Image)resources.GetObject(StringTable.GetString312());
+			this.btnSearch.Location = new Point(606, 12);
+			this.btnSearch.Name = StringTable.GetString203();
+			this.btnSearch.Size = new Size(71, 22);
+			this.btnSearch.StyleController = this.layoutControl1;
+			this.btnSearch.TabIndex = 8;
+			this.btnSearch.Text = StringTable.GetString204();
+			this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
 			// 
 			// layoutControlGroup1
 			// 
@@ -413,7 +413,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 			// 
 			// layoutControlItem5
 			// 
-			this.layoutControlItem5.Control = this.simpleButton1;
+			this.layoutControlItem5.Control = this.btnSearch;
 			this.layoutControlItem5.Location = new Point(594, 0);
 			this.layoutControlItem5.Name = StringTable.GetString154();
 			this.layoutControlItem5.Size = new Size(75, 26);
@@ -465,7 +465,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 		private DateEdit dteBeginDate;
 		private DateEdit dteEndDate;
 		private TextEdit txtKeyWord;
-		private SimpleButton simpleButton1;
+		private SimpleButton btnSearch;
 		private LayoutControlGroup layoutControlGroup1;
 		private LayoutControlItem layoutControlItem1;
 		private LayoutControlItem layoutControlItem2;
