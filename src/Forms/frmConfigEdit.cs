@@ -80,7 +80,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         {
             // Returns true when a duplicate was found and reported, so validation stops here
             // before the value-type checks and before base.CheckInput.
-            if (AddOrUpdate()) return false;
+            if (CheckRepeat()) return false;
             // The switch matches on the enum member's text, so renaming a ConfigValueType member
             // silently skips its check. Types not listed here, such as the string type, accept any
             // value.
@@ -124,7 +124,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// 判断名称是否存在
         /// </summary>
         /// <returns></returns>
-        private bool AddOrUpdate()
+        private bool CheckRepeat()
         {
             // Id is Guid.Empty for a new entry, which covers the add constructor, Reset, and
             // save-and-new. Only rows with a normal delete mark count, so a deleted entry's code

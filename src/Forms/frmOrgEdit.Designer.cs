@@ -29,7 +29,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.txtOrgShortName = new DevExpress.XtraEditors.TextEdit();
             this.txtQpName = new DevExpress.XtraEditors.TextEdit();
             this.sPSort = new DevExpress.XtraEditors.SpinEdit();
-            this.ceAllowAdd = new DevExpress.XtraEditors.CheckEdit();
+            this.ceAllowEdit = new DevExpress.XtraEditors.CheckEdit();
             this.ceAllowDelete = new DevExpress.XtraEditors.CheckEdit();
             this.txtMemo = new DevExpress.XtraEditors.TextEdit();
             this.comeOrgCategory = new DevExpress.XtraEditors.ComboBoxEdit();
@@ -40,7 +40,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.lciOrgShortName = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciQpName = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciSort = new DevExpress.XtraLayout.LayoutControlItem();
-            this.lciAllowAdd = new DevExpress.XtraLayout.LayoutControlItem();
+            this.lciAllowEdit = new DevExpress.XtraLayout.LayoutControlItem();
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.lciAllowDelete = new DevExpress.XtraLayout.LayoutControlItem();
             this.lciMemo = new DevExpress.XtraLayout.LayoutControlItem();
@@ -55,7 +55,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             ((System.ComponentModel.ISupportInitialize)(this.txtOrgShortName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtQpName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.sPSort.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ceAllowAdd.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceAllowEdit.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ceAllowDelete.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMemo.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.comeOrgCategory.Properties)).BeginInit();
@@ -66,7 +66,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             ((System.ComponentModel.ISupportInitialize)(this.lciOrgShortName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciQpName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciSort)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lciAllowAdd)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lciAllowEdit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciAllowDelete)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciMemo)).BeginInit();
@@ -83,7 +83,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.layoutControl.Controls.Add(this.txtOrgShortName);
             this.layoutControl.Controls.Add(this.txtQpName);
             this.layoutControl.Controls.Add(this.sPSort);
-            this.layoutControl.Controls.Add(this.ceAllowAdd);
+            this.layoutControl.Controls.Add(this.ceAllowEdit);
             this.layoutControl.Controls.Add(this.ceAllowDelete);
             this.layoutControl.Controls.Add(this.txtMemo);
             this.layoutControl.Controls.Add(this.comeOrgCategory);
@@ -202,15 +202,15 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.sPSort.StyleController = this.layoutControl;
             this.sPSort.TabIndex = 9;
             // 
-            // ceAllowAdd
+            // ceAllowEdit
             // 
-            this.ceAllowAdd.EditValue = true;
-            this.ceAllowAdd.Location = new System.Drawing.Point(68, 180);
-            this.ceAllowAdd.Name = StringTable.GetString155();
-            this.ceAllowAdd.Properties.Caption = StringTable.GetString156();
-            this.ceAllowAdd.Size = new System.Drawing.Size(82, 19);
-            this.ceAllowAdd.StyleController = this.layoutControl;
-            this.ceAllowAdd.TabIndex = 10;
+            this.ceAllowEdit.EditValue = true;
+            this.ceAllowEdit.Location = new System.Drawing.Point(68, 180);
+            this.ceAllowEdit.Name = StringTable.GetString155();
+            this.ceAllowEdit.Properties.Caption = StringTable.GetString156();
+            this.ceAllowEdit.Size = new System.Drawing.Size(82, 19);
+            this.ceAllowEdit.StyleController = this.layoutControl;
+            this.ceAllowEdit.TabIndex = 10;
             // 
             // ceAllowDelete
             // 
@@ -252,7 +252,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.lciOrgShortName,
             this.lciQpName,
             this.lciSort,
-            this.lciAllowAdd,
+            this.lciAllowEdit,
             this.emptySpaceItem1,
             this.lciAllowDelete,
             this.lciMemo,
@@ -317,14 +317,14 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             this.lciSort.Text = StringTable.GetString151();
             this.lciSort.TextSize = new System.Drawing.Size(48, 14);
             // 
-            // lciAllowAdd
+            // lciAllowEdit
             // 
-            this.lciAllowAdd.Control = this.ceAllowAdd;
-            this.lciAllowAdd.Location = new System.Drawing.Point(56, 168);
-            this.lciAllowAdd.Name = StringTable.GetString159();
-            this.lciAllowAdd.Size = new System.Drawing.Size(86, 23);
-            this.lciAllowAdd.TextSize = new System.Drawing.Size(0, 0);
-            this.lciAllowAdd.TextVisible = false;
+            this.lciAllowEdit.Control = this.ceAllowEdit;
+            this.lciAllowEdit.Location = new System.Drawing.Point(56, 168);
+            this.lciAllowEdit.Name = StringTable.GetString159();
+            this.lciAllowEdit.Size = new System.Drawing.Size(86, 23);
+            this.lciAllowEdit.TextSize = new System.Drawing.Size(0, 0);
+            this.lciAllowEdit.TextVisible = false;
             // 
             // emptySpaceItem1
             // 
@@ -387,7 +387,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             ((System.ComponentModel.ISupportInitialize)(this.txtOrgShortName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtQpName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.sPSort.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ceAllowAdd.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ceAllowEdit.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ceAllowDelete.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtMemo.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.comeOrgCategory.Properties)).EndInit();
@@ -398,7 +398,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             ((System.ComponentModel.ISupportInitialize)(this.lciOrgShortName)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciQpName)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciSort)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.lciAllowAdd)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lciAllowEdit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.emptySpaceItem1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciAllowDelete)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.lciMemo)).EndInit();
@@ -421,8 +421,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         private DevExpress.XtraLayout.LayoutControlItem lciQpName;
         private DevExpress.XtraEditors.SpinEdit sPSort;
         private DevExpress.XtraLayout.LayoutControlItem lciSort;
-        private DevExpress.XtraEditors.CheckEdit ceAllowAdd;
-        private DevExpress.XtraLayout.LayoutControlItem lciAllowAdd;
+        private DevExpress.XtraEditors.CheckEdit ceAllowEdit;
+        private DevExpress.XtraLayout.LayoutControlItem lciAllowEdit;
         private DevExpress.XtraEditors.CheckEdit ceAllowDelete;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
         private DevExpress.XtraLayout.LayoutControlItem lciAllowDelete;

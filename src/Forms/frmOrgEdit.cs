@@ -81,7 +81,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 this.comeOrgCategory.SetComboBoxItem(orgEntity.Category.ToString().ToUpper());
                 this.txtQpName.Text = orgEntity.QuickCode;
                 this.sPSort.Value = orgEntity.SortCode;
-                this.ceAllowAdd.Checked = orgEntity.IsAllowEdit == (int)AllowEdit.允许;
+                this.ceAllowEdit.Checked = orgEntity.IsAllowEdit == (int)AllowEdit.允许;
                 this.ceAllowDelete.Checked = orgEntity.IsAllowDelete == (int)AllowDelete.允许;
                 this.txtMemo.Text = orgEntity.Memo;
                 // On edit, the code cannot change, so the code duplicate check is needed only for
@@ -94,17 +94,17 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 
         public override int SaveAddNew()
         {
-            // Clearing the entity and Id makes CreateEntityEvent build a new record with creation
+            // Clearing the entity and Id makes BuildEntity build a new record with creation
             // stamps, even if the form had loaded an existing one.
             orgEntity = null;
             Id = Guid.Empty;
-            CreateEntityEvent();
+            BuildEntity();
             return ServiceFactoty<ISys_OrganizationService>.Instance.AddEntity(orgEntity);
         }
 
         public override int SaveUpdated()
         {
-            CreateEntityEvent();
+            BuildEntity();
             return ServiceFactoty<ISys_OrganizationService>.Instance.Update(orgEntity);
         }
 
@@ -119,7 +119,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         private bool InputValidation()
         {
             // Only rows not marked deleted count as duplicates, and the trimmed text is compared,
-            // matching what CreateEntityEvent saves.
+            // matching what BuildEntity stores.
             if (Id == Guid.Empty && ServiceFactoty<ISys_OrganizationService>.Instance.Any(g => g.OrgCode == txtOrgCode.Text.Trim() && g.DeleteMark == DeleteMark.未删除.ToInt()))
             {
                 MessageBoxUtil.Error("组织编码已经存在");
@@ -140,7 +140,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             return false;
         }
 
-        private void CreateEntityEvent()
+        private void BuildEntity()
         {
             if (orgEntity == null)
             {
@@ -181,7 +181,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             }
             orgEntity.SortCode = (int)sPSort.Value;
             orgEntity.IsAllowDelete = ceAllowDelete.Checked ? AllowDelete.允许.ToInt() : AllowDelete.不允许.ToInt();
-            orgEntity.IsAllowEdit = ceAllowAdd.Checked ? AllowEdit.允许.ToInt() : AllowEdit.不允许.ToInt();
+            orgEntity.IsAllowEdit = ceAllowEdit.Checked ? AllowEdit.允许.ToInt() : AllowEdit.不允许.ToInt();
             // Every save marks the record enabled and not deleted, whatever its earlier state.
             orgEntity.EnableMark = EnableMark.可用.ToInt();
             orgEntity.DeleteMark = DeleteMark.未删除.ToInt();

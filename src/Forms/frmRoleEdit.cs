@@ -47,7 +47,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 
         public override void FormOnLoad()
         {
-            GenerateEntity();
+            InitControlValue();
             BindCombo();
         }
         #endregion
@@ -58,7 +58,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         {
             // The duplicate check runs first, so a clash is reported even when the organisation or
             // category is also missing; it shows its own message box.
-            if (ExitsByCondition())
+            if (ExistsByCondition())
             {
                 return false;
             }
@@ -108,26 +108,26 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 
         public override int SaveAddNew()
         {
-            // Clearing the entity and Id before building makes Sys_RoleSave take its create
+            // Clearing the entity and Id before building makes BuildEntity take its create
             // branch, stamping CreateTime and creator rather than modify fields; without this a
             // previously loaded role would be re-added with its old audit data.
             eSys_Role = null;
             this.Id = Guid.Empty;
-            Sys_RoleSave();
-            // eSys_Role is non-null here because Sys_RoleSave always creates or fills it.
+            BuildEntity();
+            // eSys_Role is non-null here because BuildEntity always creates or fills it.
             return ServiceFactoty<ISys_RoleService>.Instance.AddEntity(eSys_Role);
         }
 
         public override int SaveUpdated()
         {
-            Sys_RoleSave();
+            BuildEntity();
             return ServiceFactoty<ISys_RoleService>.Instance.Update(eSys_Role, null);
         }
 
         #endregion
 
         #region 【辅助方法】
-        private void GenerateEntity()
+        private void InitControlValue()
         {
             // Default sort order for a new role is 1, overriding the designer's 0.
             spinSortCode.Value = 1;
@@ -136,7 +136,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 
         }
 
-        private bool ExitsByCondition()
+        private bool ExistsByCondition()
         {
             // An empty Id means a new role: both the trimmed code and the trimmed name must be
             // unused among records not marked deleted. Deleted records never block reuse.
@@ -175,7 +175,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             return false;
         }
 
-        private void Sys_RoleSave()
+        private void BuildEntity()
         {
             // A null entity means insert, so creator fields are set; otherwise only the modifier
             // fields change and the original creator is kept.

@@ -126,20 +126,20 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         }
 
         /// <summary>
-        /// Clears _entity and Id before building, so UpdateEntity takes the creation branch and a
+        /// Clears _entity and Id before building, so BuildEntity takes the creation branch and a
         /// fresh Sys_User is added even if a record was loaded earlier.
         /// </summary>
         public override int SaveAddNew()
         {
             _entity = null;
             this.Id = Guid.Empty;
-            UpdateEntity();
+            BuildEntity();
             return ServiceFactoty<ISys_UserService>.Instance.AddEntity(_entity, true);
         }
 
         public override int SaveUpdated()
         {
-            UpdateEntity();
+            BuildEntity();
             return ServiceFactoty<ISys_UserService>.Instance.Update(_entity, null, true, true);
         }
 
@@ -194,7 +194,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// default password, enabled), otherwise modification stamps. Audit and delete marks are
         /// reset to passed and not deleted on every save, edits included.
         /// </summary>
-        private void UpdateEntity()
+        private void BuildEntity()
         {
             if (_entity == null)
             {
