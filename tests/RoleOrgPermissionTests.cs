@@ -414,7 +414,7 @@ namespace Tests
                 var uc = form.Controls.OfType<UcPermission>().Single();
                 var tree = F<TreeList>(uc, "treeList_parent");
                 Assert.Equal(new[] { SystemMenuId, RoleModuleId, solo.ModuleId }, All(tree).Where(n => n.CheckState == CheckState.Checked).Select(n => (Guid)n.GetValue("ModuleId")));
-                Modal.Handle(() => Click(uc, "btn_Save"), Modal.Answer(texts), Modal.Answer(texts));
+                Modal.Handle(() => Click(uc, "btn_Delete"), Modal.Answer(texts), Modal.Answer(texts));
                 Assert.DoesNotContain(All(tree), n => n.CheckState != CheckState.Unchecked);
                 form.DialogResult = DialogResult.Cancel;
             });
@@ -454,7 +454,7 @@ namespace Tests
                 Assert.Equal(new[] { "btnAdd", "btnModule" }, ticked());
 
                 // the clear, after OK, leaves nothing ticked
-                Modal.Handle(() => Click(uc, "btn_Button_Save"), Modal.Answer(texts), Modal.Answer(texts));
+                Modal.Handle(() => Click(uc, "btn_Button_Delete"), Modal.Answer(texts), Modal.Answer(texts));
                 Assert.Empty(ticked());
                 form.DialogResult = DialogResult.Cancel;
             });

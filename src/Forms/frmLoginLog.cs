@@ -158,12 +158,12 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             int totalcount = 0, totalPages = 0;
             // Newest first by Id; totalcount comes back through ref and drives the pager's record
             // count below.
-            var deleteList = ServiceFactoty<ISys_LoginLogService>.Instance.QueryPageList(filter, Sys_LoginLog._.Id + " desc", pagerInfo.CurrenetPageIndex, pagerInfo.PageSize, ref totalcount, ref totalPages, null);
+            var pageData = ServiceFactoty<ISys_LoginLogService>.Instance.QueryPageList(filter, Sys_LoginLog._.Id + " desc", pagerInfo.CurrenetPageIndex, pagerInfo.PageSize, ref totalcount, ref totalPages, null);
             pagerInfo.RecordCount = totalcount;
 
 
 
-            this.devGridViewPager.DataSource = new SortableBindingList<Sys_LoginLog>(deleteList);
+            this.devGridViewPager.DataSource = new SortableBindingList<Sys_LoginLog>(pageData);
             this.devGridViewPager.PrintTitle = this.Text;
 
         }

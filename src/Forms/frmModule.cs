@@ -24,7 +24,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 {
     public partial class frmModule : BaseListForm
     {
-        private string moduleCode;
+        private string moduleId;
         private Sys_Module module = null;
         public frmModule() : base(GlobaData.SelectModuleId)
         {
@@ -113,16 +113,16 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 module = this.pgModule.TreeList.GetDataRecordByNode(e.Node) as Sys_Module;
                 var strFormName = module.FormName;
                 this.grpButton.Text = module.ModuleName;
-                // moduleCode is set only for modules that have a FormName. Group nodes without a
+                // moduleId is set only for modules that have a FormName. Group nodes without a
                 // form leave it empty, which blocks the Buttons tab and so button management for
                 // them.
                 if (!string.IsNullOrEmpty(strFormName))
                 {
-                    moduleCode = e.Node.GetValue(Sys_ModuleTable.ModuleId).ToString();
+                    moduleId = e.Node.GetValue(Sys_ModuleTable.ModuleId).ToString();
                 }
                 else
                 {
-                    moduleCode = string.Empty;
+                    moduleId = string.Empty;
                 }
                 // The caption offers the opposite of the current state, so an enabled module shows
                 // the disable text.
@@ -271,10 +271,10 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                     return;
                 }
             }
-            string moduleCode = treeListNode.GetValue(Sys_ModuleTable.ModuleId).ToString();
-            if (!string.IsNullOrEmpty(moduleCode))
+            string moduleId = treeListNode.GetValue(Sys_ModuleTable.ModuleId).ToString();
+            if (!string.IsNullOrEmpty(moduleId))
             {
-                if (new frmModuleEdit(Guid.Parse(moduleCode)).ShowDialog() == DialogResult.OK)
+                if (new frmModuleEdit(Guid.Parse(moduleId)).ShowDialog() == DialogResult.OK)
                 {
                     this.BindGrid();
                 }
@@ -293,7 +293,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             DialogResult ret = MessageBoxUtil.Question(this.language["fmo_delete_confirm"]);
             if (ret == DialogResult.OK)
             {
-                var moduleCode = treeListNode.GetValue(Sys_ModuleTable.ModuleId).ToString().ToLower();
+                var moduleId = treeListNode.GetValue(Sys_ModuleTable.ModuleId).ToString().ToLower();
                 int status = treeListNode.GetValue(Sys_ModuleTable.AllowDelete).ToInt();
                 // A non-super-admin may still delete a module marked AllowDelete.Deny if they
                 // created it. The comparison is case-insensitive because both ids are lower-cased
@@ -313,7 +313,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                     // by comparing lower-cased ModuleId text. The node is removed from the tree
                     // only when at least one row was updated, so a failed or empty update leaves
                     // the tree unchanged.
-                    if (ServiceFactoty<ISys_ModuleService>.Instance.Update(i => new Sys_Module() { DeleteMark = DeleteMark.Deleted.ToInt() }, i => i.ModuleId.ToString().ToLower() == moduleCode) > 0)
+                    if (ServiceFactoty<ISys_ModuleService>.Instance.Update(i => new Sys_Module() { DeleteMark = DeleteMark.Deleted.ToInt() }, i => i.ModuleId.ToString().ToLower() == moduleId) > 0)
                     {
                         (treeListNode.ParentNode == null ? this.pgModule.TreeList.Nodes : treeListNode.ParentNode.Nodes).Remove(treeListNode);
                     }
@@ -343,7 +343,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                     return;
                 }
             }
-            var moduleCode = treeListNode.GetValue(Sys_ModuleTable.ModuleId).ToString().ToLower();
+            var moduleId = treeListNode.GetValue(Sys_ModuleTable.ModuleId).ToString().ToLower();
             // The new value is the opposite of the node's current EnableMark. Any value other than
             // Enabled counts as disabled and is switched to Enabled.
             var moduleStatus = treeListNode.GetValue(Sys_ModuleTable.EnableMark).ToInt() == EnableMark.Enabled.ToInt()
@@ -355,7 +355,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                     i => new Sys_Module()
                     {
                         EnableMark = moduleStatus,
-                    }, i => i.ModuleId.ToString().ToLower() == moduleCode) > 0)
+                    }, i => i.ModuleId.ToString().ToLower() == moduleId) > 0)
                 {
                     // The node and the button caption are updated in place instead of reloading
                     // the grid. The caption names the next action, so an Enabled module shows
@@ -377,10 +377,10 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             frmButtonEdit frm = new frmButtonEdit(module);
             // The dialog can raise AddContinueEvent to refresh the list after each save while it
             // stays open. The list is refreshed once more when it closes with OK.
-            frm.AddContinueEvent += Frm_AddContinueEvent;
+            frm.AddContinueEvent += BindButtonGrid;
             if (System.Windows.Forms.DialogResult.OK == frm.ShowDialog())
             {
-                this.Frm_AddContinueEvent();
+                this.BindButtonGrid();
             }
         }
 
@@ -399,10 +399,10 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 return;
             }
             frmButtonEdit frm = new frmButtonEdit(module, button.ButtonId);
-            frm.AddContinueEvent += Frm_AddContinueEvent;
+            frm.AddContinueEvent += BindButtonGrid;
             if (System.Windows.Forms.DialogResult.OK == frm.ShowDialog())
             {
-                this.Frm_AddContinueEvent();
+                this.BindButtonGrid();
             }
         }
 
@@ -431,29 +431,29 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             }
         }
 
-        private void Frm_AddContinueEvent()
+        private void BindButtonGrid()
         {
             // Columns and aliases are set before DataSource so that the grid builds its columns
             // from them when the data arrives.
             this.dgButton.DisplayColumns = Sys_ButtonTable.DisplayColumns;
             this.dgButton.ColumnNameAlias = ServiceFactoty<ISys_ButtonService>.Instance.GetColumnNameAlias();
-            // Only buttons of the module in moduleCode that are not soft-deleted are listed. The
+            // Only buttons of the module in moduleId that are not soft-deleted are listed. The
             // ids are compared as lower-cased text, so a difference in case does not hide a match.
-            this.dgButton.DataSource = new SortableBindingList<Sys_Button>(ServiceFactoty<ISys_ButtonService>.Instance.QueryList(i => i.ModuleId.ToString().ToLower() == moduleCode.ToLower() && i.DeleteMark == DeleteMark.NotDeleted.ToInt()));
+            this.dgButton.DataSource = new SortableBindingList<Sys_Button>(ServiceFactoty<ISys_ButtonService>.Instance.QueryList(i => i.ModuleId.ToString().ToLower() == moduleId.ToLower() && i.DeleteMark == DeleteMark.NotDeleted.ToInt()));
         }
 
         private void xtraTabControl1_SelectedPageChanging(object sender, TabPageChangingEventArgs e)
         {
             if (e.Page == this.xtraTabPage2)
             {
-                // Leaving moduleCode empty cancels the tab switch. The button list is still
+                // Leaving moduleId empty cancels the tab switch. The button list is still
                 // reloaded in both cases.
-                if (string.IsNullOrEmpty(moduleCode))
+                if (string.IsNullOrEmpty(moduleId))
                 {
                     e.Cancel = true;
                     MessageBoxUtil.Info(this.language["mod_please_select_module"]);
                 }
-                Frm_AddContinueEvent();
+                BindButtonGrid();
             }
         }
     }

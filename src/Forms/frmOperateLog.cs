@@ -71,8 +71,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 			}
 			else if (e.Value != null && "LogTime".Equals(fieldName))
 			{
-				var actionType = Convert.ToDateTime(e.Value);
-				e.DisplayText = actionType.ToString(StringTable.GetString298());
+				var logTime = Convert.ToDateTime(e.Value);
+				e.DisplayText = logTime.ToString(StringTable.GetString298());
 			}
 		}
 

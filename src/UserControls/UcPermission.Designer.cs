@@ -34,7 +34,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             this.tab_MenuPermission = new DevExpress.XtraTab.XtraTabPage();
             this.flowLayoutPanel_Menu = new System.Windows.Forms.FlowLayoutPanel();
             this.btn_Refresh = new DevExpress.XtraEditors.SimpleButton();
-            this.btn_Save = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_Delete = new DevExpress.XtraEditors.SimpleButton();
             this.btn_Add = new DevExpress.XtraEditors.SimpleButton();
             this.treeList_parent = new DevExpress.XtraTreeList.TreeList();
             this.treeListColumn_ParentId = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -48,7 +48,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             this.treeListColumn_ModuleName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.flowLayoutPanel_Button = new System.Windows.Forms.FlowLayoutPanel();
             this.btn_Button_Refresh = new DevExpress.XtraEditors.SimpleButton();
-            this.btn_Button_Save = new DevExpress.XtraEditors.SimpleButton();
+            this.btn_Button_Delete = new DevExpress.XtraEditors.SimpleButton();
             this.btn_Button_Add = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
             this.tabControl.SuspendLayout();
@@ -88,7 +88,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             // flowLayoutPanel_Menu
             // 
             this.flowLayoutPanel_Menu.Controls.Add(this.btn_Refresh);
-            this.flowLayoutPanel_Menu.Controls.Add(this.btn_Save);
+            this.flowLayoutPanel_Menu.Controls.Add(this.btn_Delete);
             this.flowLayoutPanel_Menu.Controls.Add(this.btn_Add);
             this.flowLayoutPanel_Menu.Dock = System.Windows.Forms.DockStyle.Top;
             this.flowLayoutPanel_Menu.Location = new System.Drawing.Point(0, 0);
@@ -107,15 +107,15 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             this.btn_Refresh.Text = StringTable.GetString108();
             this.btn_Refresh.Click += new System.EventHandler(this.btn_Refresh_Click);
             // 
-            // btn_Save
+            // btn_Delete
             // 
-            this.btn_Save.ImageUri.Uri = StringTable.GetString109();
-            this.btn_Save.Location = new System.Drawing.Point(86, 8);
-            this.btn_Save.Name = StringTable.GetString110();
-            this.btn_Save.Size = new System.Drawing.Size(77, 37);
-            this.btn_Save.TabIndex = 0;
-            this.btn_Save.Text = StringTable.GetString111();
-            this.btn_Save.Click += new System.EventHandler(this.btn_Save_Click);
+            this.btn_Delete.ImageUri.Uri = StringTable.GetString109();
+            this.btn_Delete.Location = new System.Drawing.Point(86, 8);
+            this.btn_Delete.Name = StringTable.GetString110();
+            this.btn_Delete.Size = new System.Drawing.Size(77, 37);
+            this.btn_Delete.TabIndex = 0;
+            this.btn_Delete.Text = StringTable.GetString111();
+            this.btn_Delete.Click += new System.EventHandler(this.btn_Delete_Click);
             // 
             // btn_Add
             // 
@@ -247,7 +247,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             // flowLayoutPanel_Button
             // 
             this.flowLayoutPanel_Button.Controls.Add(this.btn_Button_Refresh);
-            this.flowLayoutPanel_Button.Controls.Add(this.btn_Button_Save);
+            this.flowLayoutPanel_Button.Controls.Add(this.btn_Button_Delete);
             this.flowLayoutPanel_Button.Controls.Add(this.btn_Button_Add);
             this.flowLayoutPanel_Button.Dock = System.Windows.Forms.DockStyle.Top;
             this.flowLayoutPanel_Button.Location = new System.Drawing.Point(0, 0);
@@ -266,15 +266,15 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             this.btn_Button_Refresh.Text = StringTable.GetString108();
             this.btn_Button_Refresh.Click += new System.EventHandler(this.btn_Button_Refresh_Click);
             // 
-            // btn_Button_Save
+            // btn_Button_Delete
             // 
-            this.btn_Button_Save.ImageUri.Uri = StringTable.GetString109();
-            this.btn_Button_Save.Location = new System.Drawing.Point(86, 8);
-            this.btn_Button_Save.Name = StringTable.GetString133();
-            this.btn_Button_Save.Size = new System.Drawing.Size(77, 37);
-            this.btn_Button_Save.TabIndex = 0;
-            this.btn_Button_Save.Text = StringTable.GetString111();
-            this.btn_Button_Save.Click += new System.EventHandler(this.btn_Button_Save_Click);
+            this.btn_Button_Delete.ImageUri.Uri = StringTable.GetString109();
+            this.btn_Button_Delete.Location = new System.Drawing.Point(86, 8);
+            this.btn_Button_Delete.Name = StringTable.GetString133();
+            this.btn_Button_Delete.Size = new System.Drawing.Size(77, 37);
+            this.btn_Button_Delete.TabIndex = 0;
+            this.btn_Button_Delete.Text = StringTable.GetString111();
+            this.btn_Button_Delete.Click += new System.EventHandler(this.btn_Button_Delete_Click);
             // 
             // btn_Button_Add
             // 
@@ -319,11 +319,11 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         private DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumn_ParentName;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_Menu;
         private DevExpress.XtraEditors.SimpleButton btn_Refresh;
-        private DevExpress.XtraEditors.SimpleButton btn_Save;
+        private DevExpress.XtraEditors.SimpleButton btn_Delete;
         private DevExpress.XtraEditors.SimpleButton btn_Add;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel_Button;
         private DevExpress.XtraEditors.SimpleButton btn_Button_Refresh;
-        private DevExpress.XtraEditors.SimpleButton btn_Button_Save;
+        private DevExpress.XtraEditors.SimpleButton btn_Button_Delete;
         private DevExpress.XtraEditors.SimpleButton btn_Button_Add;
         private DevExpress.XtraEditors.GroupControl groupControl_Module;
         private DevExpress.XtraEditors.GroupControl groupControl_Button;

@@ -17,7 +17,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
 {
     public partial class UcPermission : BaseUserControl
     {
-        PermissionCatagory CurrentrPermissionCatagory;//权限分类
+        PermissionCatagory CurrentPermissionCatagory;//权限分类
 
         Guid CurrentObjectId = Guid.Empty;//对象主键（如是角色则为角色主键）
 
@@ -57,7 +57,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             treeList_parent.AfterCheckNode += treeList_parent_AfterCheckNode;
             // Category and object id scope every query, delete and insert in this control. The
             // parameterless constructor leaves CurrentObjectId empty.
-            CurrentrPermissionCatagory = category;
+            CurrentPermissionCatagory = category;
             CurrentObjectId = objectId;
         }
 
@@ -166,7 +166,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             var sys_PermissionService = ServiceFactoty<ISys_PermissionService>.Instance;
             // One query loads both kinds of right. Module rows become tree ticks, and button rows
             // become the saved baseline for the button tab.
-            foreach (var item in sys_PermissionService.QueryList(p => p.ObjectId == CurrentObjectId && p.Category == CurrentrPermissionCatagory.ToInt(), null, null))
+            foreach (var item in sys_PermissionService.QueryList(p => p.ObjectId == CurrentObjectId && p.Category == CurrentPermissionCatagory.ToInt(), null, null))
             {
                 if (item.ItemType == ModuleType.Module.ToInt())
                 {
@@ -324,20 +324,19 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             // one was just checked and two are unchecked gives an indeterminate parent.
             if (node.ParentNode != null)
             {
-                bool n = false;
+                bool isMixed = false;
                 for (int i = 0; i < node.ParentNode.Nodes.Count; i++)
                 {
                     var pChildState = node.ParentNode.Nodes[i].CheckState;
                     // Any sibling differing from the new state, including an indeterminate one,
-                    // marks the parent as mixed. Since n starts false and the loop breaks at once,
-                    // n is flipped at most once.
+                    // marks the parent as mixed.
                     if (!state.Equals(pChildState))  //有一个子节点是未选中状态
                     {
-                        n = !n;
+                        isMixed = true;
                         break;
                     }
                 }
-                if (n)
+                if (isMixed)
                 {
                     node.ParentNode.CheckState = CheckState.Indeterminate; //中间
                 }
@@ -364,7 +363,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             {
                 Sys_Permission model = new Sys_Permission();
                 model.ObjectId = CurrentObjectId;
-                model.Category = CurrentrPermissionCatagory.ToInt();
+                model.Category = CurrentPermissionCatagory.ToInt();
                 model.ItemType = ModuleType.Module.ToInt();
                 model.ItemId = itemId;
                 model.CreateUserId = GlobaData.LoginUserInfo.UserId;
@@ -397,7 +396,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btn_Save_Click(object sender, EventArgs e)
+        private void btn_Delete_Click(object sender, EventArgs e)
         {
             if (MessageBoxUtil.Question(StringTable.GetString96()) == DialogResult.OK)
             {
@@ -405,7 +404,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
                 var sys_PermissionService = ServiceFactoty<ISys_PermissionService>.Instance;
                 // Only rows of module item type are removed, so the button rights of the object
                 // survive. The tree is then redrawn with every node unchecked.
-                sys_PermissionService.Delete(p => p.Category == CurrentrPermissionCatagory.ToInt() && p.ObjectId == CurrentObjectId && p.ItemType == ModuleType.Module.ToInt(), false, null);
+                sys_PermissionService.Delete(p => p.Category == CurrentPermissionCatagory.ToInt() && p.ObjectId == CurrentObjectId && p.ItemType == ModuleType.Module.ToInt(), false, null);
                 MessageBoxUtil.Info(StringTable.GetString97());
                 //清空刷新菜单权限Id
                 ParentPermissionIds.Clear();
@@ -435,7 +434,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             var models = GenerateCurrentParentPermissionList(ParentPermissionIds);
             // InsertPermissions is given the item type, category and object as well as the rows.
             // Whether existing menu rows are replaced first is decided inside that call.
-            if (ServiceFactoty<ISys_PermissionService>.Instance.InsertPermissions(models, ModuleType.Module, CurrentrPermissionCatagory, CurrentObjectId))
+            if (ServiceFactoty<ISys_PermissionService>.Instance.InsertPermissions(models, ModuleType.Module, CurrentPermissionCatagory, CurrentObjectId))
             {
                 MessageBoxUtil.Info(StringTable.GetString98());
             }
@@ -484,10 +483,10 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         {
             // Only modules that hold a menu right are offered. An empty id list yields an empty
             // tree, so no buttons can be picked.
-            var model = ServiceFactoty<ISys_ModuleService>.Instance.QueryList(p => ParentPermissionIds.Contains(p.ModuleId), null, null);
+            var modules = ServiceFactoty<ISys_ModuleService>.Instance.QueryList(p => ParentPermissionIds.Contains(p.ModuleId), null, null);
             treeList_modulegrid.KeyFieldName = Sys_Module.Instance.ModuleId_Column;
             treeList_modulegrid.ParentFieldName = Sys_Module.Instance.ParentId_Column;
-            treeList_modulegrid.DataSource = new SortableBindingList<Sys_Module>(model);
+            treeList_modulegrid.DataSource = new SortableBindingList<Sys_Module>(modules);
             treeList_modulegrid.ExpandAll();
         }
 
@@ -542,7 +541,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
                     {
                         NewUnsavedGridPermission.Add(new Sys_Permission()
                         {
-                            Category = CurrentrPermissionCatagory.ToInt(),
+                            Category = CurrentPermissionCatagory.ToInt(),
                             ObjectId = CurrentObjectId,
                             ItemId = buttonId,
                             ItemType = ModuleType.Button.ToInt(),
@@ -584,7 +583,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btn_Button_Save_Click(object sender, EventArgs e)
+        private void btn_Button_Delete_Click(object sender, EventArgs e)
         {
             if (MessageBoxUtil.Question(StringTable.GetString101()) == DialogResult.OK)
             {
@@ -592,7 +591,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
                 var sys_PermissionService = ServiceFactoty<ISys_PermissionService>.Instance;
                 // Deletes every button right of this object in this category, whatever module it
                 // belongs to. Menu rights are untouched.
-                sys_PermissionService.Delete(p => p.Category == CurrentrPermissionCatagory.ToInt() && p.ObjectId == CurrentObjectId && p.ItemType == ModuleType.Button.ToInt(), false, null);
+                sys_PermissionService.Delete(p => p.Category == CurrentPermissionCatagory.ToInt() && p.ObjectId == CurrentObjectId && p.ItemType == ModuleType.Button.ToInt(), false, null);
                 MessageBoxUtil.Info(StringTable.GetString97());
                 SavedModulePermission.Clear();
                 NewUnsavedGridPermission.Clear();
@@ -611,7 +610,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             // On success it becomes the new saved baseline.
             var models = GenerateCurrentModulePermissionList(NewUnsavedGridPermission);
             if (ServiceFactoty<ISys_PermissionService>.Instance.InsertPermissions(models, ModuleType.Button,
-                CurrentrPermissionCatagory, CurrentObjectId))
+                CurrentPermissionCatagory, CurrentObjectId))
             {
                 // The saved list is refreshed only on success, so a failed insert keeps the
                 // previous baseline for Refresh.
@@ -641,7 +640,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
                 Sys_Permission model = new Sys_Permission()
                 {
                     ObjectId = CurrentObjectId,
-                    Category = CurrentrPermissionCatagory.ToInt(),
+                    Category = CurrentPermissionCatagory.ToInt(),
                     ItemType = ModuleType.Button.ToInt(),
                     ItemId = item.ItemId,
                     CreateUserId = GlobaData.LoginUserInfo.UserId,
