@@ -191,7 +191,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             var whereLambda = LinqExtensions.True<Sys_DicItem>();
             // The tree shows only categories that are not deleted and are enabled, so a disabled
             // category and its entries cannot be reached from this screen.
-            whereLambda = whereLambda.And(t => t.DeleteMark == 0 && t.EnableMark == 1);
+            whereLambda = whereLambda.And(t => t.DeleteMark == DeleteMark.正常.ToInt() && t.EnableMark == EnableMark.启用.ToInt());
             if (!txtSearch.Text.IsNullOrEmpty())
             {
                 string Keyword = txtSearch.Text.Trim();

@@ -57,8 +57,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             // Only active, non-deleted organizations are listed, sorted by SortCode. OrgId and
             // ParentId build the tree.
             var listOrg = ServiceFactoty<ISys_OrganizationService>.Instance.QueryList(f =>
-            f.DeleteMark == 0.ToInt() &&
-            f.EnableMark == 1
+            f.DeleteMark == DeleteMark.NotDeleted.ToInt() &&
+            f.EnableMark == EnableMark.Enable.ToInt()
             , Sys_Organization._.SortCode);
             tlOrg.KeyFieldName = Sys_Organization._.OrgId;
             tlOrg.ParentFieldName = Sys_Organization._.ParentId;
@@ -90,7 +90,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             // strings so letter case does not matter. _Org is set only in
             // TlOrg_FocusedNodeChanged, so this needs a focused org node first.
             var where = LinqExtensions.True<Sys_Role>();
-            where = where.And(it => it.DeleteMark == 0.ToInt() && (it.OrgId.ToString().ToUpper() == _Org.ToUpper()));
+            where = where.And(it => it.DeleteMark == DeleteMark.NotDeleted.ToInt() && (it.OrgId.ToString().ToUpper() == _Org.ToUpper()));
             if (!txtKeyWord.Text.IsNullOrEmpty())
             {
                 // The trimmed text is captured in a local so the expression holds the value and
@@ -140,9 +140,9 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         void GridView_RowStyle(object sender, RowStyleEventArgs e)
         {
             AppearanceDefault defaultRow = new AppearanceDefault(Color.Red, Color.Black, Color.Empty, Color.Blue, System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-            // Disabled roles (EnableMark 0) are drawn with the red/blue appearance so they stand
+            // Disabled roles are drawn with the red/blue appearance so they stand
             // out in the list.
-            if (this.dgvPager.GridView.GetRowCellValue(e.RowHandle, Sys_Role._.EnableMark).ToInt() == 0)
+            if (this.dgvPager.GridView.GetRowCellValue(e.RowHandle, Sys_Role._.EnableMark).ToInt() == EnableMark.Disable.ToInt())
             {
                 AppearanceHelper.Apply(e.Appearance, defaultRow);
             }
@@ -258,7 +258,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             {
                 // Soft delete: only DeleteMark is written, and the row stays in the database. The
                 // grid row is removed only when the update reports at least one affected row.
-                role.DeleteMark = 1.ToInt();
+                role.DeleteMark = DeleteMark.Deleted.ToInt();
                 if (ServiceFactoty<ISys_RoleService>.Instance
                     .Update(role, it => new { it.DeleteMark }) > 0)
                 {

@@ -48,7 +48,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         }
         private void LoadTreeData()
         {
-            var orgList = ServiceFactoty<ISys_OrganizationService>.Instance.QueryList(m => m.DeleteMark == 0 && m.EnableMark == 1, StringTable.GetString76());
+            var orgList = ServiceFactoty<ISys_OrganizationService>.Instance.QueryList(m => m.DeleteMark == DeleteMark.NotDeleted.ToInt() && m.EnableMark == EnableMark.Enable.ToInt(), StringTable.GetString76());
             tlOrg.KeyFieldName = nameof(Sys_Organization.OrgId);
             tlOrg.ParentFieldName = nameof(Sys_Organization.PId);
             tlOrg.DataSource = new SortableBindingList<Sys_Organization>(orgList);
@@ -58,7 +58,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         {
             gvDisplay.DisplayColumns = nameof(Sys_Role.RoleName);
             gvDisplay.ColumnNameAlias = ServiceFactoty<ISys_RoleService>.Instance.GetColumnNameAlias();
-            var list = ServiceFactoty<ISys_RoleService>.Instance.QueryList(m => m.DeleteMark == 0 && m.EnableMark == 1 && m.OrgId == OrgId, StringTable.GetString76());
+            var list = ServiceFactoty<ISys_RoleService>.Instance.QueryList(m => m.DeleteMark == DeleteMark.NotDeleted.ToInt() && m.EnableMark == EnableMark.Enable.ToInt() && m.OrgId == OrgId, StringTable.GetString76());
             gvDisplay.DataSource = new SortableBindingList<Sys_Role>(list);
         }
         private void LoadAssignedRoleData(Guid userid)
