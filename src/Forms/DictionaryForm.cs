@@ -215,8 +215,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             // previous content.
             if (devTreePager1.DisplayColumns.Length > 0)  //右侧显示的列
             {
-                var ColumnNameAlias = ServiceFactoty<ISys_DicItemDetailService>.Instance.GetColumnNameAlias();
-                devTreePager1.ColumnNameAlias = ColumnNameAlias;
+                devTreePager1.ColumnNameAlias = ServiceFactoty<ISys_DicItemDetailService>.Instance.GetColumnNameAlias();
                 var pager = devTreePager1.PagerInfo;
                 // The page size is reset from SystemInfo on every bind, so the global setting
                 // always wins over the pager's own value.

@@ -269,7 +269,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// <param name="e"></param>
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // With save-and-new checked, the argument is false, so the form presumably stays open
+            // With save-and-new checked, the argument is false, so the form stays open
             // for another entry.
             SaveEntity(!this.ceSaveAndNew.Checked);
         }

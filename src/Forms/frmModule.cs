@@ -111,12 +111,11 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 // module is kept for the button dialogs, which receive it as the owning module. It
                 // is replaced whenever focus moves to another node.
                 module = this.pgModule.TreeList.GetDataRecordByNode(e.Node) as Sys_Module;
-                var strFormName = module.FormName;
                 this.grpButton.Text = module.ModuleName;
                 // moduleId is set only for modules that have a FormName. Group nodes without a
                 // form leave it empty, which blocks the Buttons tab and so button management for
                 // them.
-                if (!string.IsNullOrEmpty(strFormName))
+                if (!string.IsNullOrEmpty(module.FormName))
                 {
                     moduleId = e.Node.GetValue(Sys_ModuleTable.ModuleId).ToString();
                 }
@@ -264,7 +263,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             // included, because that check comes first.
             if (!GlobaData.IsSuperAdmin && status == AllowEdit.Deny.ToInt())
             {
-                var createUserId = treeListNode.GetValue(Sys_ModuleTable.CreateUserId).ToString().ToLower(); ;
+                var createUserId = treeListNode.GetValue(Sys_ModuleTable.CreateUserId).ToString().ToLower();
                 if (createUserId != GlobaData.LoginUserInfo.UserId.ToString().ToLower())
                 {
                     MessageBoxUtil.Info(this.language["mod_deny_edit"]);
@@ -300,7 +299,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                 // as text.
                 if (!GlobaData.IsSuperAdmin && status == AllowDelete.Deny.ToInt())
                 {
-                    var createUserId = treeListNode.GetValue(Sys_ModuleTable.CreateUserId).ToString().ToLower(); ;
+                    var createUserId = treeListNode.GetValue(Sys_ModuleTable.CreateUserId).ToString().ToLower();
                     if (createUserId != GlobaData.LoginUserInfo.UserId.ToString().ToLower())
                     {
                         MessageBoxUtil.Info(this.language["mod_deny_edit"]);

@@ -65,8 +65,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
         /// </summary>
         public override void SetControlValue()
         {
-            ISys_ModuleService service = ServiceFactoty<ISys_ModuleService>.Instance;
-            currentEntity = service.First(a => a.ModuleId == Id);
+            currentEntity = ServiceFactoty<ISys_ModuleService>.Instance.First(a => a.ModuleId == Id);
             if (currentEntity != null)
             {
                 ucModule.SetValue = currentEntity.ParentModuleId;

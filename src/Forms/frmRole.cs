@@ -161,8 +161,8 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
 
         void GridView_DataSourceChanged(object sender, EventArgs e)
         {
-            // Column widths are set only once the grid has both columns and rows. Line 44 turns
-            // off the pager's best-fit sizing so these fixed widths stay in place.
+            // Column widths are set only once the grid has both columns and rows. The constructor
+            // turns off the pager's best-fit sizing so these fixed widths stay in place.
             if (this.dgvPager.GridView.Columns.Count > 0 && this.dgvPager.GridView.RowCount > 0)
             {
                 var gridView = this.dgvPager.GridView;

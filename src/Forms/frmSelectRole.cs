@@ -157,7 +157,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             var list = new List<Sys_UserRelation>();
             foreach (var item in RoleList)
             {
-                var obj = new Sys_UserRelation()
+                list.Add(new Sys_UserRelation()
                 {
                     UserId = CurrentUser.UserId,
                     ObjectId = item.RoleId,
@@ -166,8 +166,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
                     CreateUserId = GlobaData.LoginUserInfo.UserId,
                     CreateUserName = GlobaData.LoginUserInfo.UserName,
                     CreateTime = DateTime.Now
-                };
-                list.Add(obj);
+                });
             }
             return list;
         }

@@ -163,10 +163,9 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
         private void LoadCurrentParentPermission()
         {
             //当前对象（如角色/部门等）已有权限
-            var sys_PermissionService = ServiceFactoty<ISys_PermissionService>.Instance;
             // One query loads both kinds of right. Module rows become tree ticks, and button rows
             // become the saved baseline for the button tab.
-            foreach (var item in sys_PermissionService.QueryList(p => p.ObjectId == CurrentObjectId && p.Category == CurrentPermissionCatagory.ToInt(), null, null))
+            foreach (var item in ServiceFactoty<ISys_PermissionService>.Instance.QueryList(p => p.ObjectId == CurrentObjectId && p.Category == CurrentPermissionCatagory.ToInt(), null, null))
             {
                 if (item.ItemType == ModuleType.Module.ToInt())
                 {
@@ -401,10 +400,9 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             if (MessageBoxUtil.Question(StringTable.GetString96()) == DialogResult.OK)
             {
                 //删除当前对象的所有菜单权限
-                var sys_PermissionService = ServiceFactoty<ISys_PermissionService>.Instance;
                 // Only rows of module item type are removed, so the button rights of the object
                 // survive. The tree is then redrawn with every node unchecked.
-                sys_PermissionService.Delete(p => p.Category == CurrentPermissionCatagory.ToInt() && p.ObjectId == CurrentObjectId && p.ItemType == ModuleType.Module.ToInt(), false, null);
+                ServiceFactoty<ISys_PermissionService>.Instance.Delete(p => p.Category == CurrentPermissionCatagory.ToInt() && p.ObjectId == CurrentObjectId && p.ItemType == ModuleType.Module.ToInt(), false, null);
                 MessageBoxUtil.Info(StringTable.GetString97());
                 //清空刷新菜单权限Id
                 ParentPermissionIds.Clear();
@@ -588,10 +586,9 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
             if (MessageBoxUtil.Question(StringTable.GetString101()) == DialogResult.OK)
             {
                 //删除当前对象的所有按钮权限
-                var sys_PermissionService = ServiceFactoty<ISys_PermissionService>.Instance;
                 // Deletes every button right of this object in this category, whatever module it
                 // belongs to. Menu rights are untouched.
-                sys_PermissionService.Delete(p => p.Category == CurrentPermissionCatagory.ToInt() && p.ObjectId == CurrentObjectId && p.ItemType == ModuleType.Button.ToInt(), false, null);
+                ServiceFactoty<ISys_PermissionService>.Instance.Delete(p => p.Category == CurrentPermissionCatagory.ToInt() && p.ObjectId == CurrentObjectId && p.ItemType == ModuleType.Button.ToInt(), false, null);
                 MessageBoxUtil.Info(StringTable.GetString97());
                 SavedModulePermission.Clear();
                 NewUnsavedGridPermission.Clear();
@@ -637,7 +634,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
                 // New rows are built instead of reusing the list items, so saved entries are
                 // stamped with the current user and time again. ModuleId is carried over from the
                 // module the button was ticked under.
-                Sys_Permission model = new Sys_Permission()
+                modelsRet.Add(new Sys_Permission()
                 {
                     ObjectId = CurrentObjectId,
                     Category = CurrentPermissionCatagory.ToInt(),
@@ -647,8 +644,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.UserControls
                     CreateUserName = GlobaData.LoginUserInfo.UserName,
                     CreateTime = DateTime.Now,
                     ModuleId = item.ModuleId
-                };
-                modelsRet.Add(model);
+                });
             }
             return modelsRet;
         }
