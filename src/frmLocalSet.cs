@@ -49,10 +49,10 @@ namespace Ping.EntityFramework.BaseSystem.UI
         {
             try
             {
-                var dc = LocalConfigHelper.GetNodeList();
-                if (dc != null && dc.Count > 0)
+                var nodes = LocalConfigHelper.GetNodeList();
+                if (nodes != null && nodes.Count > 0)
                 {
-                    foreach (System.Xml.XmlNode node in dc)
+                    foreach (System.Xml.XmlNode node in nodes)
                     {
                         var propertyName = node.Attributes["name"].Value;
                         // Reading stops at the first node named PasswordRight, so neither it nor
@@ -67,32 +67,32 @@ namespace Ping.EntityFramework.BaseSystem.UI
                             // their fixed editor whatever their type attribute holds.
                             if (propertyName.ToUpper() == "FONTSTYLE")
                             {
-                                var text = new RepositoryItemFontEdit() { AutoHeight = false, Tag = propertyName };
+                                var editor = new RepositoryItemFontEdit() { AutoHeight = false, Tag = propertyName };
                                 // Registering with the grid's RepositoryItems lets the grid own
                                 // the editor and use it in cells.
-                                this.gridControl1.RepositoryItems.Add(text);
-                                _gridEditor.Add(text, propertyDesc.Length == 0 ? propertyName : propertyDesc, propertyData);
+                                this.gridControl1.RepositoryItems.Add(editor);
+                                _gridEditor.Add(editor, propertyDesc.Length == 0 ? propertyName : propertyDesc, propertyData);
                             }
                             else if (propertyName.ToUpper() == "DBCONECTIONSTRING")
                             {
-                                var text = new RepositoryItemMemoExEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
-                                this.gridControl1.RepositoryItems.Add(text);
+                                var editor = new RepositoryItemMemoExEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
+                                this.gridControl1.RepositoryItems.Add(editor);
                                 // The shown value comes from SystemInfo, not from the node's type
                                 // attribute.
-                                _gridEditor.Add(text, propertyDesc.Length == 0 ? propertyName : propertyDesc, SystemInfo.DbConectionString);
+                                _gridEditor.Add(editor, propertyDesc.Length == 0 ? propertyName : propertyDesc, SystemInfo.DbConectionString);
                             }
                             else if (propertyName.ToUpper() == "PASSWORD")
                             {
-                                var text = new RepositoryItemTextEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
-                                this.gridControl1.RepositoryItems.Add(text);
+                                var editor = new RepositoryItemTextEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
+                                this.gridControl1.RepositoryItems.Add(editor);
                                 // The value comes from SystemInfo rather than from the node.
-                                _gridEditor.Add(text, propertyDesc.Length == 0 ? propertyName : propertyDesc, SystemInfo.Password);
+                                _gridEditor.Add(editor, propertyDesc.Length == 0 ? propertyName : propertyDesc, SystemInfo.Password);
                             }
                             else if (propertyName.ToUpper() == "FTPPASSWORD")
                             {
-                                var text = new RepositoryItemTextEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
-                                this.gridControl1.RepositoryItems.Add(text);
-                                _gridEditor.Add(text, propertyDesc.Length == 0 ? propertyName : propertyDesc, SystemInfo.FtpPassword);
+                                var editor = new RepositoryItemTextEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
+                                this.gridControl1.RepositoryItems.Add(editor);
+                                _gridEditor.Add(editor, propertyDesc.Length == 0 ? propertyName : propertyDesc, SystemInfo.FtpPassword);
                             }
                             else if (propertyData.ToUpper() == "BOOL" || propertyData.ToUpper() == "AUTHORIZATION")
                             {
@@ -104,21 +104,21 @@ namespace Ping.EntityFramework.BaseSystem.UI
                             }
                             else if (propertyData.IsMoney())
                             {
-                                var text = new RepositoryItemSpinEdit() { Tag = propertyName, AutoHeight = false, Increment = 1 };
-                                this.gridControl1.RepositoryItems.Add(text);
-                                _gridEditor.Add(text, propertyDesc.Length == 0 ? propertyName : propertyDesc, propertyData);
+                                var editor = new RepositoryItemSpinEdit() { Tag = propertyName, AutoHeight = false, Increment = 1 };
+                                this.gridControl1.RepositoryItems.Add(editor);
+                                _gridEditor.Add(editor, propertyDesc.Length == 0 ? propertyName : propertyDesc, propertyData);
                             }
                             else if (propertyData.Length >= 50)
                             {
-                                var text = new RepositoryItemMemoExEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
-                                this.gridControl1.RepositoryItems.Add(text);
-                                _gridEditor.Add(text, propertyDesc.Length == 0 ? propertyName : propertyDesc, propertyData);
+                                var editor = new RepositoryItemMemoExEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
+                                this.gridControl1.RepositoryItems.Add(editor);
+                                _gridEditor.Add(editor, propertyDesc.Length == 0 ? propertyName : propertyDesc, propertyData);
                             }
                             else
                             {
-                                var text = new RepositoryItemTextEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
-                                this.gridControl1.RepositoryItems.Add(text);
-                                _gridEditor.Add(text, propertyDesc.Length == 0 ? propertyName : propertyDesc, propertyData);
+                                var editor = new RepositoryItemTextEdit() { Tag = propertyName, AutoHeight = false, BorderStyle = BorderStyles.NoBorder };
+                                this.gridControl1.RepositoryItems.Add(editor);
+                                _gridEditor.Add(editor, propertyDesc.Length == 0 ? propertyName : propertyDesc, propertyData);
                             }
                         }
                         else

@@ -32,7 +32,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
     {
         #region 属性 
         Sys_DicItemDetail model;
-        private Guid diciItemId = Guid.Empty;  //只是用来过渡一次，后面不用。字典项ID
+        private Guid dicItemId = Guid.Empty;  //只是用来过渡一次，后面不用。字典项ID
         #endregion
 
         #region 构造函数
@@ -47,7 +47,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             // The selector is limited to entries of this dictionary item before any value is
             // loaded into it.
             ddis.DataItemId = dicItemID;
-            this.diciItemId = dicItemID;
+            this.dicItemId = dicItemID;
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             InitializeComponent();
             layoutControl1.SetDefaultLayout();
             ddis.DataItemId = dicItemID;
-            this.diciItemId = dicItemID;
+            this.dicItemId = dicItemID;
         }
         #endregion
 
@@ -279,7 +279,7 @@ namespace Ping.EntityFramework.BaseSystem.UI.Forms
             }
             // DataItemId is written on every save from the value passed to the constructor, for
             // both new and edited entries; the selector is not consulted here.
-            model.DataItemId =diciItemId;  //DataItemId不是由用户输入，而是从界面过渡设计数据传递进来的
+            model.DataItemId =dicItemId;  //DataItemId不是由用户输入，而是从界面过渡设计数据传递进来的
             model.ItemCode = t_itemCode.Text.Trim();
             model.ItemName = t_itemName.Text.Trim();
             model.QuickCode = t_quickCode.Text.Trim();
